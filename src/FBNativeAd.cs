@@ -20,6 +20,11 @@ public class FBNativeAd : MonoBehaviour
 	{
 	}
 
+	void Start ()
+	{
+		LoadAd ();
+	}
+
 		void OnDestroy ()
 		{
 		}
