@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+#pragma warning disable CS0067 // nothing here fails to load
 
 namespace GoogleMobileAds.Api {
 	public class AdRequest {
@@ -25,6 +26,7 @@ namespace GoogleMobileAds.Api {
 	public abstract class Ad {
 		/// <summary>Every ad shown in this run, the last one last.</summary>
 		public static readonly List<Ad> shown = new List<Ad>();
+		public static void Reset() { shown.Clear(); RewardBasedVideoAd.Instance = new RewardBasedVideoAd(); }
 		public string adUnitId;
 		public int shows;
 		bool loaded;
@@ -50,7 +52,7 @@ namespace GoogleMobileAds.Api {
 	}
 
 	public class RewardBasedVideoAd : Ad {
-		public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd();
+		public static RewardBasedVideoAd Instance { get; internal set; } = new RewardBasedVideoAd();
 		public event EventHandler<Reward> OnAdRewarded;
 		public void LoadAd(AdRequest request, string adUnitId) => Load(adUnitId);
 		protected override void Finish() => OnAdRewarded?.Invoke(this, new Reward());

@@ -26,6 +26,12 @@ namespace UnityEngine {
 
 		/// <summary>Forgets every object and all time, as a new player process would.</summary>
 		public static void Reset() {
+			foreach (GameObject go in objects) {
+				go.destroyed = true;
+				foreach (Component c in go.components) c.destroyed = true;
+			}
+			Facebook.Unity.FB.Reset(); Billing.Store.Reset(); Firebase.Messaging.FirebaseMessaging.Reset();
+			GoogleMobileAds.Api.Ad.Reset(); Firebase.Analytics.FirebaseAnalytics.events.Clear(); AppLovin.initialized = false;
 			objects.Clear(); routines.Clear(); pendingDestroy.Clear(); later.Clear(); builders.Clear();
 			openedUrls.Clear(); errors.Clear();
 			scene = string.Empty; pendingScene = null; frame = 0; quit = false;

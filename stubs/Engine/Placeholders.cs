@@ -6,7 +6,7 @@ using System.Reflection;
 using UnityEngine.UI;
 
 namespace UnityEngine {
-	internal static class Placeholders {
+	public static class Placeholders {
 		static readonly Assembly engine = typeof(Object).Assembly;
 
 		internal static void Fill(MonoBehaviour mb, bool persistent) {
@@ -15,7 +15,7 @@ namespace UnityEngine {
 				Type t = f.FieldType;
 				object value = null;
 				if (t == typeof(Sprite[])) value = Enumerable.Range(0, 42).Select(i => new Sprite { name = f.Name + "_" + i }).ToArray();
-				else if (t.IsArray && typeof(Object).IsAssignableFrom(t.GetElementType())) value = Array.CreateInstance(t.GetElementType(), 0);
+				else if (t.IsArray && t.GetArrayRank() == 1 && typeof(Object).IsAssignableFrom(t.GetElementType())) value = Array.CreateInstance(t.GetElementType(), 0);
 				else if (t == typeof(Sprite)) value = new Sprite { name = f.Name };
 				else if (typeof(Texture).IsAssignableFrom(t)) value = new Texture2D(2, 2) { name = f.Name };
 				else if (t == typeof(AudioClip)) value = new AudioClip { name = f.Name };
@@ -28,7 +28,7 @@ namespace UnityEngine {
 		}
 
 		/// <summary>A GameObject named after the field, with the usual UI parts and five children like it.</summary>
-		static GameObject Blank(string name, Type own, bool persistent) {
+		public static GameObject Blank(string name, Type own = null, bool persistent = false) {
 			GameObject go = Node(name, own);
 			for (int i = 0; i < 5; i++) Node(name + "_" + i, own).transform.SetParent(go.transform, false);
 			go.persistent = persistent;

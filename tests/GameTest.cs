@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using SimpleJSON;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test is a new install: its own data folder, game server, engine and script statics,
+/// started the way the host starts the game.
+/// </summary>
+public abstract class GameTest : IDisposable {
+	protected readonly string data = Path.Combine(Path.GetTempPath(), "mahjong-test-" + Guid.NewGuid().ToString("N"));
+	protected readonly GameServer server = new GameServer();
+
+	protected GameTest() {
+		Environment.SetEnvironmentVariable("UNITY_DATA_PATH", data);
+		Environment.SetEnvironmentVariable("UNITY_SEED", "7");
+		Environment.SetEnvironmentVariable("UNITY_LANGUAGE", "English");
+		WWW.redirect = server.Address;
+		foreach (Type t in typeof(BoardManager).Assembly.GetTypes()) {
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+			t.TypeInitializer?.Invoke(null, null);
+		}
+	}
+
+	public void Dispose() {
+		server.Dispose();
+		Directory.Delete(data, true);
+	}
+
+	/// <summary>Starts the game as the host does, with the welcome tutorial already seen unless asked.</summary>
+	protected void Launch(bool firstLaunch = false) {
+		if (!firstLaunch) {
+			Directory.CreateDirectory(data);
+			File.WriteAllText(Path.Combine(data, "playerprefs.json"), "{\"adwords_conversion\":\"ok\",\"menu_tutorial\":{\"i\":1},\"install_date\":\"2026-01-01\"}");
+		}
+		Player.Start();
+		Run(2);
+	}
+
+	protected static void Run(float seconds) => Engine.Run(seconds);
+	protected static T Find<T>() => Engine.Find<T>();
+	protected static void Press(string method, params string[] args) { Player.Press(method, args); Run(1); }
+	protected JSONNode PlayerData => JSONNode.LoadFromFile(Path.Combine(data, "player_data.json"));
+	protected JSONNode Messages => JSONNode.LoadFromFile(Path.Combine(data, "messages.json"));
+	protected static string Texts => Player.Show();
+
+	/// <summary>Writes player_data.json as a player at this level with these coins would have it.</summary>
+	protected void Progress(int level, int coins, string extra = "") {
+		Directory.CreateDirectory(data);
+		File.WriteAllText(Path.Combine(data, "player_data.json"), "{\"level\":\"" + level + "\",\"coins\":\"" + coins + "\",\"data\":[]" + extra + "}");
+	}
+
+	/// <summary>Opens a campaign level from the menu's level grid.</summary>
+	protected void OpenLevel(int level) {
+		Press("MenuManager.StartButton");
+		Press("MenuManager.ClassicModeButton");
+		Player.Click("LevelChoice(Clone)", level.ToString());
+		Run(2);
+		Assert.Equal("base", Engine.scene);
+	}
+
+	protected static BoardManager Board => Find<BoardManager>();
+	protected static TileManager[] FreeTiles => Engine.FindAll<TileManager>()
+		.Where(t => t._moveable && Board.board_array_master[t._f, t._x, t._y] == 1).ToArray();
+	protected static void TapTile(TileManager t) { Player.Tap(Player.TilePoint(t._f, t._x, t._y)); Run(0.2f); }
+
+	/// <summary>Taps a free matching pair; false when there is none.</summary>
+	protected static bool MatchOnePair() {
+		TileManager[] free = FreeTiles;
+		var pair = free.SelectMany(a => free.Where(b => b != a && b._type == a._type).Select(b => (a, b))).FirstOrDefault();
+		if (pair.a == null) return false;
+		TapTile(pair.a);
+		TapTile(pair.b);
+		return true;
+	}
+
+	protected static void ClearBoard() {
+		while (Board.tiles_left > 0 && MatchOnePair()) { }
+		Assert.Equal(0, Board.tiles_left);
+		Run(6);
+	}
+
+	protected static bool Active(GameObject go) => go.activeInHierarchy;
+	protected static string TextOf(GameObject go, int index = 0) => go.GetComponentsInChildren<Text>(true)[index].text;
+	protected static void NoScriptErrors() => Assert.Empty(Engine.errors);
+}
