@@ -2143,11 +2143,11 @@ public class BoardManager : MonoBehaviour {
 			} else if (type == "rate"){
 				PopupContainer.gameObject.SetActive(true);
 				RatingContainer.gameObject.SetActive(true);
-				ShowPopup ();
+				StartCoroutine (ShowPopup ());
 			}else {
 				PopupContainer.gameObject.SetActive(true);
 				PopupNoAdsContainer.gameObject.SetActive(true);
-				ShowPopup ();
+				StartCoroutine (ShowPopup ());
 			}
 		}		
 	}

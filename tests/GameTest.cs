@@ -89,5 +89,7 @@ public abstract class GameTest : IDisposable {
 
 	protected static bool Active(GameObject go) => go.activeInHierarchy;
 	protected static string TextOf(GameObject go, int index = 0) => go.GetComponentsInChildren<Text>(true)[index].text;
+	protected static T Field<T>(object script, string name) =>
+		(T)script.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(script);
 	protected static void NoScriptErrors() => Assert.Empty(Engine.errors);
 }
