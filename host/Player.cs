@@ -66,6 +66,18 @@ public static class Player {
 		menu.SpriteSound = (menu.soundBtn = SpriteButton("soundBtn", "sound")).GetComponent<Image>().sprite;
 		menu.SpriteZoom = (menu.autoZoomBtn = SpriteButton("autoZoomBtn", "zoom")).GetComponent<Image>().sprite;
 		menu.NativeAdContainer = Placeholders.Blank("NativeAdContainer", typeof(FBNativeAd));
+		menu.prefabMyMahjong = MyMahjongEntry();
+	}
+
+	/// <summary>A My Mahjong list entry: preview text and thumbnail over Edit, Play and Publish buttons.</summary>
+	static GameObject MyMahjongEntry() {
+		var entry = new GameObject("prefabMyMahjong", typeof(RectTransform), typeof(Image));
+		new GameObject("preview", typeof(RectTransform), typeof(Text)).transform.SetParent(entry.transform, false);
+		new GameObject("thumbnail_frame", typeof(RectTransform), typeof(Image)).transform.SetParent(entry.transform, false);
+		new GameObject("thumbnail", typeof(RectTransform), typeof(Image)).transform.SetParent(entry.transform, false);
+		foreach (string name in new[] { "edit", "play", "publish" })
+			new GameObject(name, typeof(RectTransform), typeof(Image), typeof(Button), typeof(Text)).transform.SetParent(entry.transform, false);
+		return entry;
 	}
 
 	static void BuildBoard() {

@@ -2909,7 +2909,7 @@ public class MenuManager : MonoBehaviour {
 					string name = (string)json_parse["friends"]["data"][i]["name"];
 					GameObject newfriend = GameObject.Instantiate(prefabFBFriend);
 					newfriend.transform.SetParent(FBFriendsList.transform, false);
-					newfriend.GetComponentsInChildren<Text>()[0].text = name;
+					newfriend.GetComponentsInChildren<Text>(true)[0].text = name;
 					newfriend.GetComponent<RectTransform>().anchoredPosition = new Vector2(0f,padding_new_friend);
 					//PICTURE
 					if(json_parse["friends"]["data"][i]["picture"]["data"]["url"] != null){

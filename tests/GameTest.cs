@@ -45,6 +45,12 @@ public abstract class GameTest : IDisposable {
 	}
 
 	protected static void Run(float seconds) => Engine.Run(seconds);
+	/// <summary>Runs frames until the condition holds, for at most ten seconds of real time.</summary>
+	protected static void WaitFor(Func<bool> condition) {
+		var clock = System.Diagnostics.Stopwatch.StartNew();
+		while (!condition() && clock.Elapsed.TotalSeconds < 10) { Engine.Frame(); System.Threading.Thread.Sleep(1); }
+		Assert.True(condition());
+	}
 	protected static T Find<T>() => Engine.Find<T>();
 	protected static void Press(string method, params string[] args) { Player.Press(method, args); Run(1); }
 	protected JSONNode PlayerData => JSONNode.LoadFromFile(Path.Combine(data, "player_data.json"));
@@ -89,6 +95,7 @@ public abstract class GameTest : IDisposable {
 
 	protected static bool Active(GameObject go) => go.activeInHierarchy;
 	protected static string TextOf(GameObject go, int index = 0) => go.GetComponentsInChildren<Text>(true)[index].text;
+	protected void Call(string pathAndQuery) => new System.Net.Http.HttpClient().GetStringAsync(server.Address + pathAndQuery).Wait();
 	protected static T Field<T>(object script, string name) =>
 		(T)script.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(script);
 	protected static void NoScriptErrors() => Assert.Empty(Engine.errors);

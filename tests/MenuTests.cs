@@ -111,3 +111,246 @@ public class MenuTests : GameTest {
 		NoScriptErrors();
 	}
 }
+
+public class MenuPanelTests : GameTest {
+	static MenuManager Menu => Find<MenuManager>();
+
+	[Fact]
+	public void CustomizeSelectsOwnedStylesBuysWithCoinsAndRefusesWithout() {
+		Progress(5, 2000, ",\"tilestyles\":{\"egypt\":\"ok\"}");
+		Launch();
+		Press("MenuManager.DisplayCustomize");
+		Press("MenuManager.SelectStyle", "egypt");
+		Assert.Equal("egypt", PlayerPrefs.GetString("tile"));
+		Press("MenuManager.SelectStyle", "gold");
+		Assert.True(Active(Menu.no_purchase.gameObject));
+		Assert.False(Active(Menu.purchaseBtn.gameObject));
+		Player.Press("MenuManager.ConfirmPurchase", "gold", "200000");
+		Assert.Equal(2000, Menu.current_coins);
+		Press("MenuManager.CloseBuyMenu");
+		Press("MenuManager.SelectStyle", "flags");
+		Player.Click("purchaseBtn");
+		Run(1);
+		Assert.Equal(500, Menu.current_coins);
+		Assert.Equal("flags", PlayerPrefs.GetString("tile"));
+		Assert.Equal("ok", PlayerData["tilestyles"]["flags"].Value);
+		Assert.Equal(500, PlayerData["coins"].AsInt);
+		NoScriptErrors();
+	}
+
+	[Fact]
+	public void EmeraldStyleComesWithAFacebookShare() {
+		Launch();
+		Run(3);
+		Press("MenuManager.DisplayCustomize");
+		Press("MenuManager.SelectStyle", "emerald");
+		Assert.True(Active(Menu.emeraldContainer.transform.GetChild(0).gameObject));
+		Press("MenuManager.ShareOnFacebookBtn");
+		Assert.Equal(1, PlayerPrefs.GetInt("fb_emerald"));
+		Assert.Equal("emerald", PlayerPrefs.GetString("tile"));
+		Assert.Equal("ok", PlayerData["tilestyles"]["emerald"].Value);
+	}
+
+	[Fact]
+	public void OptionsToggleSoundAndZoomChangeLanguageAndOpenPrivacy() {
+		Launch();
+		AudioSource music = GameObject.FindWithTag("Music").GetComponent<AudioSource>();
+		Assert.True(music.isPlaying);
+		Press("MenuManager.DisplayOption");
+		Press("MenuManager.TurnOffOnSound");
+		Assert.False(music.isPlaying);
+		Assert.Equal("no", PlayerPrefs.GetString("sound"));
+		Press("MenuManager.TurnOffOnSound");
+		Assert.True(music.isPlaying);
+		Assert.Equal("song_2", music.clip.name);
+		Press("MenuManager.TurnOffOnAutoZoom");
+		Assert.Equal("no", PlayerPrefs.GetString("autozoom"));
+		Press("Languages_Menu.ShowLanguageChoice");
+		Press("Languages_Menu.ChooseLanguage", "French");
+		Assert.Equal("Jouer", Find<Languages_Menu>().playMain.text);
+		Assert.False(Active(Find<Languages_Menu>().languageContainer));
+		Assert.Equal("French", PlayerPrefs.GetString("language"));
+		Press("MenuManager.OpenDataSettingsBtn");
+		Assert.Contains("https://www.publisher.example/privacy.php", Engine.openedUrls);
+	}
+
+	[Fact]
+	public void StoreGrantsOnlyWhatIsPaidFor() {
+		Launch();
+		Press("MenuManager.DisplayOption");
+		Press("MenuManager.DisplayInAppMenu", "coins");
+		Assert.True(Active(Menu.BuyCoinsContainer));
+		Assert.False(Active(Menu.StoreUnaivalable));
+		Press("MenuManager.BuyCoins", "3");
+		Press("MenuManager.BuyNoAds");
+		Assert.Equal(2000, Menu.current_coins);
+		Assert.False(PlayerPrefs.HasKey("noads"));
+		Billing.Store.PayForTest(true);
+		Press("MenuManager.BuyCoins", "3");
+		Assert.Equal(5000, Menu.current_coins);
+		Assert.Equal(5000, PlayerData["coins"].AsInt);
+		Press("MenuManager.BuyNoAds");
+		Assert.True(PlayerPrefs.HasKey("noads"));
+		Press("MenuManager.BecomePremium");
+		Assert.Equal("yes", PlayerPrefs.GetString("editor"));
+		Press("MenuManager.CloseRestoreComplete");
+		Press("MenuManager.RestorePurchase");
+		Assert.True(Active(Menu.RestoreComplete));
+		Assert.Contains("buy premium", Billing.Store.requests);
+		NoScriptErrors();
+	}
+
+	[Fact]
+	public void MessagesGoToSupportAndAnswersAreApplied() {
+		Launch();
+		Press("MenuManager.DisplayMsg");
+		Assert.Contains(Menu.ListOfMsg.GetComponentsInChildren<Text>(), t => t.text.Contains("We added 2000 coins"));
+		Player.Type("InputMsg", "");
+		Press("MenuManager.SendMsg");
+		Player.Type("InputMsg", "Where is level 9?");
+		Press("MenuManager.SendMsg");
+		Assert.Single(server.messages);
+		Assert.Equal("yes", PlayerPrefs.GetString("awaiting_answer"));
+		Assert.Equal("user", Messages["data"][1]["sender"].Value);
+		Call("/msg/queueanswer.php?msg=Here+you+go&coins=500&level=9&no_ads=1&rate=1");
+		Press("MenuManager.HideMsg");
+		Press("MenuManager.DisplayMsg");
+		Assert.Equal(2500, Menu.current_coins);
+		Assert.Equal(9, PlayerData["level"].AsInt);
+		Assert.True(PlayerPrefs.HasKey("noads"));
+		Assert.Equal("Here you go", Messages["data"][2]["msg"].Value);
+		Assert.Equal("/**RATE**/", Messages["data"][3]["msg"].Value);
+		Player.Click("prefabRateSelnelix(Clone)");
+		Assert.Equal("yes", PlayerPrefs.GetString("hasrated"));
+		Assert.Contains(Engine.openedUrls, u => u.StartsWith("https://play.google.com/"));
+		NoScriptErrors();
+	}
+
+	[Fact]
+	public void MessageCommandsActLocallyAndUnsentMessagesAreResent() {
+		Launch();
+		PlayerPrefs.SetString("noads", "yes");
+		PlayerPrefs.SetString("audienceid", "u1");
+		foreach (string command in new[] { "/adsback", "/gdpr", "/rewarded" }) {
+			Player.Type("InputMsg", command);
+			Press("MenuManager.SendMsg");
+		}
+		Assert.False(PlayerPrefs.HasKey("noads"));
+		Assert.False(PlayerPrefs.HasKey("audienceid"));
+		Assert.Equal("00:00:00 01/01/2000", PlayerPrefs.GetString("rewarded_timetarget"));
+		Assert.Empty(server.messages);
+		server.Dispose();
+		Player.Type("InputMsg", "hello");
+		Press("MenuManager.SendMsg");
+		WaitFor(() => PlayerPrefs.GetInt("SendMessage") == 1);
+		Assert.Equal("no", Messages["data"][1]["sent"].Value);
+		using var again = new GameServer();
+		WWW.redirect = again.Address;
+		Player.Start();
+		Run(2);
+		Assert.Contains(again.messages, m => m.EndsWith(": hello"));
+		Assert.Equal("yes", Messages["data"][1]["sent"].Value);
+	}
+
+	[Fact]
+	public void MyMahjongListsOwnLayoutsToEditOrPlay() {
+		Directory.CreateDirectory(data);
+		File.WriteAllText(Path.Combine(data, "mymahjong_0.json"), File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Levels", "level_1.json")));
+		File.WriteAllBytes(Path.Combine(data, "thumbnail_0.png"), new Texture2D(40, 30).EncodeToPNG());
+		Launch();
+		Press("MenuManager.StartButton");
+		Press("MenuManager.EditorMode");
+		Image thumbnail = Menu.ListOfMahjongs.GetComponentsInChildren<Image>().Single(i => i.name == "thumbnail");
+		Assert.Equal(40, thumbnail.sprite.texture.width);
+		Assert.Equal(1, LevelSelection.mymahjong);
+		Player.Click("play", "Play");
+		Run(1);
+		Assert.Equal("base", Engine.scene);
+		Assert.True(Board.is_mahjong);
+		Assert.Equal(14, Board.tiles_left);
+		Press("BoardManager.GoToHome");
+		Assert.True(Field<bool>(Menu, "facing_editor"));
+		Player.Click("edit", "Edit");
+		Run(1);
+		Assert.Equal(("editor", 14), (Engine.scene, Find<Editor>()._Total));
+		NoScriptErrors();
+	}
+
+	[Fact]
+	public void CommunityBoardsAreListedDownloadedAndPlayed() {
+		string layout = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Levels", "level_2.json"));
+		server.AddBoard(layout, 5);
+		int popular = server.AddBoard(layout, 9);
+		Progress(3, 2000, ",\"community\":{\"" + popular + "\":3}");
+		Launch();
+		Press("MenuManager.StartButton");
+		Press("MenuManager.CommunityMode");
+		Run(1);
+		GameObject[] entries = Engine.FindAll<Button>().Where(b => b.name == "prefabMahjongCom(Clone)").Select(b => b.gameObject).ToArray();
+		Assert.Equal(new[] { "Played: 9 times", "Played: 5 times" }, entries.Select(e => TextOf(e, 1)));
+		Assert.Equal(Menu.stars3, entries[0].GetComponentsInChildren<Image>(true)[3].sprite);
+		Press("MenuManager.ChoseCommunityCat", "latest");
+		Press("MenuManager.PlayComMahjong", "99");
+		Assert.Equal(Find<Languages_Menu>().error_while_downloading, Menu.messageErrorCom.text);
+		Press("MenuManager.AcceptCommunityError");
+		Engine.FindAll<Button>().First(b => b.name == "prefabMahjongCom(Clone)").onClick.Invoke();
+		Run(2);
+		Assert.Equal("base", Engine.scene);
+		Assert.True(Board.is_comMahjong);
+		Assert.Equal(popular, Board.game_id);
+		ClearBoard();
+		Assert.Equal(Board.rating, PlayerData["community"][popular.ToString()].AsInt);
+		NoScriptErrors();
+	}
+
+	[Fact]
+	public void CommunityOfflineShowsTheOfflineText() {
+		server.Dispose();
+		Launch();
+		Press("MenuManager.StartButton");
+		Press("MenuManager.CommunityMode");
+		Run(1);
+		Assert.Equal(Find<Languages_Menu>().appear_offline, Menu.messageCom.text);
+	}
+
+	[Fact]
+	public void FacebookLoginShowsFriendsAndInvites() {
+		Launch();
+		Run(3);
+		Press("MenuManager.FB_Btn_Home");
+		Assert.True(Facebook.Unity.FB.IsLoggedIn);
+		Assert.True(Active(Menu.fbfriendslist_nofriends));
+		Assert.True(Field<bool>(Menu, "facing_fb_incentive"));
+		Press("MenuManager.InviteFriends", "False");
+		Assert.False(Field<bool>(Menu, "facing_fb_incentive"));
+		Facebook.Unity.FB.friends.Add(("7", "Ada Lovelace"));
+		Press("MenuManager.FB_Btn_Home");
+		Assert.Equal("Ada Lovelace", TextOf(Menu.FBFriendsList.GetComponentsInChildren<Button>().Last(b => b.name == "prefabFBFriend(Clone)").gameObject));
+	}
+
+	[Fact]
+	public void BackKeyClosesTheOpenPanelFirst() {
+		Launch();
+		Press("MenuManager.StartButton");
+		Press("MenuManager.ClassicModeButton");
+		Player.Back();
+		Run(1);
+		Assert.True(Field<bool>(Menu, "facing_mid_intro"));
+		Press("MenuManager.DisplayOption");
+		Player.Back();
+		Run(1);
+		Assert.False(Field<bool>(Menu, "facing_options"));
+		Assert.True(Field<bool>(Menu, "facing_mid_intro"));
+		Player.Back();
+		Run(1);
+		Assert.True(Field<bool>(Menu, "facing_intro"));
+	}
+
+	[Fact]
+	public void NativeAdSlotHidesAndPagesKeepFiveRows() {
+		Launch();
+		Assert.False(Active(Menu.NativeAdContainer));
+		Assert.Equal(5, Menu.y_per_container);
+		Assert.Equal(20, Menu.level_per_container);
+	}
+}

@@ -90,6 +90,8 @@ namespace UnityEngine {
 
 		/// <summary>One frame: Start, Update, coroutines, end of frame, destroys, scene load.</summary>
 		public static void Frame() {
+			// a frame waiting on the network takes real time, so simulated time does not race it
+			if (WWW.pending > 0) System.Threading.Thread.Sleep(2);
 			frame++;
 			Time.time += FrameTime;
 			Time.realtimeSinceStartup += FrameTime;

@@ -133,6 +133,7 @@ namespace UnityEngine {
 	public class WWW {
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		public static string redirect = Environment.GetEnvironmentVariable("UNITY_WWW_REDIRECT");
+		internal static int pending;
 		volatile bool finished;
 		public string url;
 		public string error;
@@ -144,6 +145,7 @@ namespace UnityEngine {
 				var u = new Uri(url);
 				this.url = redirect.TrimEnd('/') + u.PathAndQuery;
 			}
+			System.Threading.Interlocked.Increment(ref pending);
 			Task.Run(Fetch);
 		}
 		async Task Fetch() {
@@ -155,6 +157,7 @@ namespace UnityEngine {
 				error = e.Message;
 			}
 			finished = true;
+			System.Threading.Interlocked.Decrement(ref pending);
 		}
 		public bool isDone => finished;
 		public string text => System.Text.Encoding.UTF8.GetString(bytes);
