@@ -2117,7 +2117,8 @@ public class BoardManager : MonoBehaviour {
 			win_bg.gameObject.SetActive (false);
 			buttons.gameObject.SetActive (false);
 			if (type == "starterpack"){
-				ContinueAfterPopup ();
+				starterPack.SetActive(true);
+				StartCoroutine (SpecialOfferCountDownStarterPack ());
 			}else if (type == "whatsapp"){
 				// The share popup only shows when the device language is English. Otherwise it
 				// moves on at once.

@@ -77,18 +77,41 @@ public abstract class GameTest : IDisposable {
 		.Where(t => t._moveable && Board.board_array_master[t._f, t._x, t._y] == 1).ToArray();
 	protected static void TapTile(TileManager t) { Player.Tap(Player.TilePoint(t._f, t._x, t._y)); Run(0.2f); }
 
-	/// <summary>Taps a free matching pair; false when there is none.</summary>
-	protected static bool MatchOnePair() {
-		TileManager[] free = FreeTiles;
-		var pair = free.SelectMany(a => free.Where(b => b != a && b._type == a._type).Select(b => (a, b))).FirstOrDefault();
-		if (pair.a == null) return false;
-		TapTile(pair.a);
-		TapTile(pair.b);
-		return true;
+	/// <summary>
+	/// A clearing order for the tiles left, found by search under the free-tile rule (nothing on
+	/// the three cells above, and one side two columns away clear); null when there is none.
+	/// </summary>
+	protected static TileManager[] Solve() {
+		TileManager[] tiles = Engine.FindAll<TileManager>().Where(t => Board.board_array_master[t._f, t._x, t._y] == 1).ToArray();
+		var dead = new System.Collections.Generic.HashSet<long>();
+		var order = new System.Collections.Generic.List<TileManager>();
+		bool Free(long left, TileManager t) {
+			bool At(int f, int x, int y) => tiles.Any(o => ((left >> Array.IndexOf(tiles, o)) & 1) == 1 && o._f == f && o._x == x && Math.Abs(o._y - y) <= 1);
+			bool covered = Enumerable.Range(-1, 3).Any(dx => At(t._f + 1, t._x + dx, t._y));
+			return !covered && (!At(t._f, t._x - 2, t._y) || !At(t._f, t._x + 2, t._y));
+		}
+		bool Search(long left) {
+			if (left == 0) return true;
+			if (dead.Contains(left)) return false;
+			var free = Enumerable.Range(0, tiles.Length).Where(i => ((left >> i) & 1) == 1 && Free(left, tiles[i])).ToArray();
+			foreach (int a in free) foreach (int b in free)
+				if (a < b && tiles[a]._type == tiles[b]._type) {
+					order.Add(tiles[a]); order.Add(tiles[b]);
+					if (Search(left & ~(1L << a) & ~(1L << b))) return true;
+					order.RemoveRange(order.Count - 2, 2);
+				}
+			dead.Add(left);
+			return false;
+		}
+		return Search((1L << tiles.Length) - 1) ? order.ToArray() : null;
 	}
 
+	protected static void Match(TileManager a, TileManager b) { TapTile(a); TapTile(b); }
+
 	protected static void ClearBoard() {
-		while (Board.tiles_left > 0 && MatchOnePair()) { }
+		TileManager[] order = Solve();
+		Assert.NotNull(order);
+		for (int i = 0; i < order.Length; i += 2) Match(order[i], order[i + 1]);
 		Assert.Equal(0, Board.tiles_left);
 		Run(6);
 	}
