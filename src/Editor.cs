@@ -539,7 +539,7 @@ public class Editor : MonoBehaviour {
 	IEnumerator DisplayError(string error_txt){
 		// While a message is showing, new error messages are dropped, not queued.
 		if (!is_showing_error) {
-			ErrorMsg.GetComponentInChildren<Text> ().text = error_txt;
+			ErrorMsg.GetComponentInChildren<Text> (true).text = error_txt;
 			RectTransform CanvasRect=Canvas.GetComponent<RectTransform>();
 			Vector2 ViewportPosition=Camera.main.WorldToViewportPoint(hit.point);
 			// The last raycast hit is turned into canvas coordinates centred on 0. x is clamped to

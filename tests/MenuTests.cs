@@ -309,8 +309,7 @@ public class MenuPanelTests : GameTest {
 		Launch();
 		Press("MenuManager.StartButton");
 		Press("MenuManager.CommunityMode");
-		Run(1);
-		Assert.Equal(Find<Languages_Menu>().appear_offline, Menu.messageCom.text);
+		WaitFor(() => Menu.messageCom.text == Find<Languages_Menu>().appear_offline);
 	}
 
 	[Fact]
