@@ -17,7 +17,7 @@ public static class Program {
 			try {
 				Console.Write(Player.Command(line));
 			} catch (Exception e) {
-				Console.WriteLine("error: " + (e.InnerException ?? e));
+				Console.WriteLine("error: " + (e.InnerException ?? e).Message);
 			}
 		}
 		return 0;

@@ -44,7 +44,6 @@ public class BoardTests : GameTest {
 		Run(6);
 		Assert.Equal((true, 3, 2008), (Board.gameEnded, Board.rating, Board.current_coins));
 		Assert.Equal((2, 3), (PlayerData["level"].AsInt, PlayerData["1"].AsInt));
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -65,7 +64,6 @@ public class BoardTests : GameTest {
 		Run(1);
 		Assert.Equal(20, Board.tiles_left);
 		Assert.True(order[0] == null && order[1] == null);
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -81,7 +79,6 @@ public class BoardTests : GameTest {
 		Press("BoardManager.GoToHome");
 		Assert.Equal("main_menu", Engine.scene);
 		Assert.Equal(5, Find<MenuManager>().current_level);
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -149,7 +146,6 @@ public class BoardTests : GameTest {
 		Assert.Equal(before, Tiles.Select(t => t._type).OrderBy(t => t).ToArray());
 		Assert.True(Board.player_can_move);
 		Assert.NotNull(Solve());
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -261,6 +257,5 @@ public class BoardTests : GameTest {
 		Assert.Equal("ok", PlayerData["tilestyles"]["flags"].Value);
 		Press("BoardManager.DisplayInAppMenu", "noads");
 		Assert.True(Active(Board.NoAdsContainer));
-		NoScriptErrors();
 	}
 }

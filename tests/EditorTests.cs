@@ -57,7 +57,6 @@ public class EditorTests : GameTest {
 		Run(1);
 		Player.Tap(Cell(0, 8, 6));
 		Assert.False(Active(Editor.Tuto));
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -82,11 +81,13 @@ public class EditorTests : GameTest {
 		Assert.Equal(1, Editor.board_array_master[9, 14, 16]);
 		Assert.Equal("Too high!", Error);
 		Run(2);
+		Editor._Total = 155;
+		Lay(2, 12);
+		Assert.Equal("8 tiles left", Editor.tile_left_count.text);
 		Editor._Total = 164;
 		Lay(6, 14);
 		Assert.Equal("Too many tiles on board!", Error);
 		Assert.Equal(0, Editor.board_array_master[0, 6, 14]);
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -153,7 +154,6 @@ public class EditorTests : GameTest {
 		Run(1);
 		Assert.Equal(2, Editor._Total);
 		Assert.Equal(1, Editor.board_array_master[0, 6, 6]);
-		NoScriptErrors();
 	}
 
 	[Fact]

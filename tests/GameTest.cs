@@ -32,6 +32,7 @@ public abstract class GameTest : IDisposable {
 	public void Dispose() {
 		server.Dispose();
 		Directory.Delete(data, true);
+		Assert.Empty(Engine.errors);
 	}
 
 	/// <summary>Starts the game as the host does, with the welcome tutorial already seen unless asked.</summary>
@@ -121,5 +122,4 @@ public abstract class GameTest : IDisposable {
 	protected void Call(string pathAndQuery) => new System.Net.Http.HttpClient().GetStringAsync(server.Address + pathAndQuery).Wait();
 	protected static T Field<T>(object script, string name) =>
 		(T)script.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(script);
-	protected static void NoScriptErrors() => Assert.Empty(Engine.errors);
 }

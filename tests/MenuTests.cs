@@ -21,7 +21,6 @@ public class MenuTests : GameTest {
 		Assert.True(Active(Menu.notification));
 		Press("MenuManager.tutorialStartBtn");
 		Assert.Equal(("base", 1, 305), (Engine.scene, Board.level, Board.game_id));
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -108,7 +107,6 @@ public class MenuTests : GameTest {
 		Press("MenuManager.CloseRewardedOption");
 		Press("MenuManager.ShowRewardedOption");
 		Assert.False(Active(Menu.RewardedOption));
-		NoScriptErrors();
 	}
 }
 
@@ -135,7 +133,6 @@ public class MenuPanelTests : GameTest {
 		Assert.Equal("flags", PlayerPrefs.GetString("tile"));
 		Assert.Equal("ok", PlayerData["tilestyles"]["flags"].Value);
 		Assert.Equal(500, PlayerData["coins"].AsInt);
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -197,7 +194,6 @@ public class MenuPanelTests : GameTest {
 		Press("MenuManager.RestorePurchase");
 		Assert.True(Active(Menu.RestoreComplete));
 		Assert.Contains("buy premium", Billing.Store.requests);
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -223,7 +219,6 @@ public class MenuPanelTests : GameTest {
 		Player.Click("prefabRateSelnelix(Clone)");
 		Assert.Equal("yes", PlayerPrefs.GetString("hasrated"));
 		Assert.Contains(Engine.openedUrls, u => u.StartsWith("https://play.google.com/"));
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -273,7 +268,6 @@ public class MenuPanelTests : GameTest {
 		Player.Click("edit", "Edit");
 		Run(1);
 		Assert.Equal(("editor", 14), (Engine.scene, Find<Editor>()._Total));
-		NoScriptErrors();
 	}
 
 	[Fact]
@@ -300,7 +294,21 @@ public class MenuPanelTests : GameTest {
 		Assert.Equal(popular, Board.game_id);
 		ClearBoard();
 		Assert.Equal(Board.rating, PlayerData["community"][popular.ToString()].AsInt);
-		NoScriptErrors();
+	}
+
+	[Fact]
+	public void FriendsBoardsAskForALoginThenForInvites() {
+		Launch();
+		Run(3);
+		Press("MenuManager.StartButton");
+		Press("MenuManager.CommunityMode");
+		Press("MenuManager.ChoseCommunityCat", "friends");
+		Assert.True(Active(Menu.Com_Log_in_FB) && !Active(Menu.Com_invite_friends));
+		Press("MenuManager.LoginWithFB", "True");
+		Assert.True(Active(Menu.Com_invite_friends) && !Active(Menu.Com_Log_in_FB));
+		Assert.Contains(server.requests, r => r.EndsWith("cat=friends&fb_userid=local_user&friends_id="));
+		Press("MenuManager.InviteFriends", "True");
+		Assert.Contains("https://fb.me/YOUR_APP_LINK_ID", Facebook.Unity.FB.shared);
 	}
 
 	[Fact]

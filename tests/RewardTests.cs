@@ -119,6 +119,5 @@ public class RewardTests : GameTest {
 		Assert.Equal(2054, PlayerData["coins"].AsInt);
 		Assert.Equal("54", Board.coins_counter.text);
 		Assert.True(Active(Board.buttons));
-		NoScriptErrors();
 	}
 }
