@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 
 public class GameServer : IDisposable {
 	class Board { public int id; public string json; public int played; }
-	readonly HttpListener listener = new HttpListener();
+	HttpListener listener;
 	readonly List<Board> boards = new List<Board>();
 	readonly Dictionary<string, Queue<Dictionary<string, object>>> answers = new Dictionary<string, Queue<Dictionary<string, object>>>();
 	/// <summary>Every request's path and query, in order.</summary>
@@ -24,7 +24,7 @@ public class GameServer : IDisposable {
 	public GameServer(int port = 0) {
 		for (int attempt = 0; ; attempt++) {
 			Port = port != 0 ? port : new Random().Next(20000, 60000);
-			listener.Prefixes.Clear();
+			listener = new HttpListener();
 			listener.Prefixes.Add(Address + "/");
 			try { listener.Start(); break; } catch (HttpListenerException) when (port == 0 && attempt < 20) { }
 		}
