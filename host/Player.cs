@@ -20,7 +20,7 @@ public static class Player {
 		Engine.builders["base"] = BuildBoard;
 		Engine.builders["editor"] = BuildEditor;
 		Engine.Build(() => {
-			new GameObject("Analytics").AddComponent<Analytics>();
+			new GameObject("Analytics").AddComponent<Analytics>().GDPRcanvasPrefab = ConsentScreen();
 			new GameObject("AdManager").AddComponent<AdManager>();
 			new GameObject("Purchaser").AddComponent<Purchaser>();
 			var music = new GameObject("Music", typeof(AudioSource)) { tag = "Music" };
@@ -69,16 +69,22 @@ public static class Player {
 		menu.prefabMyMahjong = MyMahjongEntry();
 	}
 
-	/// <summary>A My Mahjong list entry: preview text and thumbnail over Edit, Play and Publish buttons.</summary>
-	static GameObject MyMahjongEntry() {
-		var entry = new GameObject("prefabMyMahjong", typeof(RectTransform), typeof(Image));
-		new GameObject("preview", typeof(RectTransform), typeof(Text)).transform.SetParent(entry.transform, false);
-		new GameObject("thumbnail_frame", typeof(RectTransform), typeof(Image)).transform.SetParent(entry.transform, false);
-		new GameObject("thumbnail", typeof(RectTransform), typeof(Image)).transform.SetParent(entry.transform, false);
-		foreach (string name in new[] { "edit", "play", "publish" })
-			new GameObject(name, typeof(RectTransform), typeof(Image), typeof(Button), typeof(Text)).transform.SetParent(entry.transform, false);
-		return entry;
+	/// <summary>A prefab whose parts must come in a given order: a root and its named children.</summary>
+	static GameObject Prefab(string name, params (string child, Type[] parts)[] children) {
+		var root = new GameObject(name, typeof(RectTransform), typeof(Image));
+		foreach (var (child, parts) in children)
+			new GameObject(child, parts.Prepend(typeof(RectTransform)).ToArray()).transform.SetParent(root.transform, false);
+		return root;
 	}
+	static readonly Type[] text = { typeof(Text) }, image = { typeof(Image) }, button = { typeof(Image), typeof(Button), typeof(Text) };
+
+	/// <summary>A My Mahjong list entry: preview text and thumbnail over Edit, Play and Publish buttons.</summary>
+	static GameObject MyMahjongEntry() =>
+		Prefab("prefabMyMahjong", ("preview", text), ("thumbnail_frame", image), ("thumbnail", image), ("edit", button), ("play", button), ("publish", button));
+
+	/// <summary>The consent screen: two texts, then the terms, privacy and accept buttons.</summary>
+	static GameObject ConsentScreen() =>
+		Prefab("GDPRcanvas", ("welcome", text), ("message", text), ("terms", button), ("privacy", button), ("accept", button));
 
 	static void BuildBoard() {
 		var board = new GameObject("Board", typeof(AudioSource), typeof(AudioSource)).AddComponent<BoardManager>();

@@ -6,7 +6,7 @@ using Xunit;
 /// <summary>Ads (J23) and analytics (J24), through the persistent AdManager and Analytics.</summary>
 public class ServiceTests : GameTest {
 	static Ad[] Shown(string unit) => Ad.shown.Where(a => a.adUnitId == unit).ToArray();
-	static void AcceptConsent() { Player.Click("GDPRcanvasPrefab_1"); Run(1); }
+	static void AcceptConsent() { Player.Click("accept"); Run(1); }
 
 	void Level(int level) {
 		Progress(level, 2000);
@@ -121,7 +121,7 @@ public class ServiceTests : GameTest {
 		Launch(firstLaunch: true);
 		Assert.True(PlayerPrefs.HasKey("install_date"));
 		Assert.Contains(server.requests, r => r.StartsWith("/audience/newuser.php?g=mahjong") && r.EndsWith("&gdpr=0"));
-		Assert.Equal("Welcome!", Engine.FindAll<UnityEngine.UI.Text>().First(t => t.name == "GDPRcanvasPrefab(Clone)").text);
+		WaitFor(() => Engine.FindAll<UnityEngine.UI.Text>().Any(t => t.name == "welcome" && t.text == "Welcome!"));
 		AcceptConsent();
 		WaitFor(() => PlayerPrefs.HasKey("audienceid"));
 		Assert.Equal(1, PlayerPrefs.GetInt("gdprconsent"));
