@@ -67,6 +67,28 @@ public class BoardTests : GameTest {
 	}
 
 	[Fact]
+	public void FreeTilesFollowTheRuleAfterEveryMatch() {
+		Level(4);
+		for (int match = 0; match < 5; match++) {
+			Assert.All(Tiles, t => Assert.Equal(FreeByRule(Tiles, t), t._moveable));
+			TileManager[] order = Solve();
+			Match(order[0], order[1]);
+		}
+	}
+
+	[Fact]
+	public void EveryLayoutIsDealtSoItCanBeCleared() {
+		Level(2);
+		for (int id = 1; id <= 5; id++) {
+			LevelSelection.game_id = id;
+			Press("BoardManager.RestartLevel");
+			Assert.Equal(id, Board.game_id);
+			Assert.True(Tiles.GroupBy(t => t._type).All(g => g.Count() % 2 == 0));
+			Assert.NotNull(Solve());
+		}
+	}
+
+	[Fact]
 	public void WinningOpensTheNextLevelRestartAndHome() {
 		Level(4);
 		ClearBoard();

@@ -145,7 +145,7 @@ public class EditorTests : GameTest {
 		JSONNode saved = Saved(0);
 		Assert.Equal((4, 6, 4, 2, 2), (saved["offset_x"].AsInt, saved["offset_y"].AsInt, saved["width"].AsInt, saved["height"].AsInt, saved["total"].AsInt));
 		Assert.Equal("[[0,0],[2,0]]", saved["data"][0].ToString());
-		Assert.Equal(0, saved["data"][1].Count);
+		Assert.Equal((0, 1), (saved["data"][1].Count, saved["floors"].AsInt));
 		Assert.Contains(server.requests, r => r.StartsWith("/mahjong/save_mahjong.php?json="));
 		Assert.True(File.Exists(Path.Combine(data, "thumbnail_0.png")));
 		Assert.True(Field<bool>(Find<MenuManager>(), "facing_editor"));

@@ -86,11 +86,7 @@ public abstract class GameTest : IDisposable {
 		TileManager[] tiles = Engine.FindAll<TileManager>().Where(t => Board.board_array_master[t._f, t._x, t._y] == 1).ToArray();
 		var dead = new System.Collections.Generic.HashSet<long>();
 		var order = new System.Collections.Generic.List<TileManager>();
-		bool Free(long left, TileManager t) {
-			bool At(int f, int x, int y) => tiles.Any(o => ((left >> Array.IndexOf(tiles, o)) & 1) == 1 && o._f == f && o._x == x && Math.Abs(o._y - y) <= 1);
-			bool covered = Enumerable.Range(-1, 3).Any(dx => At(t._f + 1, t._x + dx, t._y));
-			return !covered && (!At(t._f, t._x - 2, t._y) || !At(t._f, t._x + 2, t._y));
-		}
+		bool Free(long left, TileManager t) => FreeByRule(tiles.Where((o, i) => ((left >> i) & 1) == 1).ToArray(), t);
 		bool Search(long left) {
 			if (left == 0) return true;
 			if (dead.Contains(left)) return false;
@@ -105,6 +101,12 @@ public abstract class GameTest : IDisposable {
 			return false;
 		}
 		return Search((1L << tiles.Length) - 1) ? order.ToArray() : null;
+	}
+
+	protected static bool FreeByRule(TileManager[] tiles, TileManager t) {
+		bool At(int f, int x, int y) => tiles.Any(o => o._f == f && o._x == x && Math.Abs(o._y - y) <= 1);
+		bool covered = Enumerable.Range(-1, 3).Any(dx => At(t._f + 1, t._x + dx, t._y));
+		return !covered && (!At(t._f, t._x - 2, t._y) || !At(t._f, t._x + 2, t._y));
 	}
 
 	protected static void Match(TileManager a, TileManager b) { TapTile(a); TapTile(b); }

@@ -25,10 +25,10 @@ public class MenuTests : GameTest {
 
 	[Fact]
 	public void LaterLaunchShowsCoinsUnlockedLevelsAndStars() {
-		Progress(7, 1234567, ",\"1\":3,\"2\":2,\"6\":1");
+		Progress(7, 1005007, ",\"1\":3,\"2\":2,\"6\":1");
 		Launch();
 		Assert.False(Active(Menu.canvasTutorial));
-		Assert.Equal("1,234,567", Menu.coin_text_count.text);
+		Assert.Equal("1,005,007", Menu.coin_text_count.text);
 		Assert.Equal("6 / 3003", Menu.StarsCollectedText.text);
 		Assert.Equal(20, Levels.Length);
 		Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7" }, Unlocked);
@@ -359,5 +359,7 @@ public class MenuPanelTests : GameTest {
 		Assert.False(Active(Menu.NativeAdContainer));
 		Assert.Equal(5, Menu.y_per_container);
 		Assert.Equal(20, Menu.level_per_container);
+		OpenLevel(1);
+		Assert.False(Active(Board.cameracontroller.nativeparent.GetComponentsInChildren<FBNativeAd>(true)[0].gameObject));
 	}
 }
