@@ -162,15 +162,24 @@ public static class Player {
 		return board.main_Camera.WorldToScreenPoint(board.tiles_array[f, x, y].transform.position);
 	}
 
-	/// <summary>Active buttons with listeners, named by object and by the first text in them.</summary>
-	static IEnumerable<(Button button, string name, string text)> Buttons() =>
-		Engine.FindAll<Button>().Where(b => b.gameObject.activeInHierarchy && b.onClick.listenerCount > 0)
-			.Select(b => (b, b.name, b.GetComponentsInChildren<Text>().Select(t => t.text).FirstOrDefault(t => t != string.Empty) ?? string.Empty));
+	/// <summary>
+	/// Active buttons with listeners, labelled by object name and the first text in them; a label
+	/// that repeats gets " #2", " #3" and so on.
+	/// </summary>
+	static List<(Button button, string label)> Buttons() {
+		var list = new List<(Button, string)>();
+		foreach (Button b in Engine.FindAll<Button>().Where(b => b.gameObject.activeInHierarchy && b.onClick.listenerCount > 0)) {
+			string text = b.GetComponentsInChildren<Text>().Select(t => t.text).FirstOrDefault(t => t != string.Empty);
+			string label = text == null ? b.name : b.name + " " + text.Replace("\n", " / ");
+			int same = list.Count(x => x.Item2 == label || x.Item2.StartsWith(label + " #"));
+			list.Add((b, same == 0 ? label : label + " #" + (same + 1)));
+		}
+		return list;
+	}
 
-	public static void Click(string name, string text = null) {
-		var found = Buttons().FirstOrDefault(b => b.name == name && (text == null || b.text == text));
-		if (found.button == null) throw new ArgumentException("no button " + name + " " + text);
-		found.button.onClick.Invoke();
+	public static void Click(string label) {
+		Button button = Buttons().FirstOrDefault(b => b.label == label).button ?? throw new ArgumentException("no button " + label);
+		button.onClick.Invoke();
 		Engine.Frame();
 	}
 
@@ -197,7 +206,7 @@ public static class Player {
 		var s = new StringBuilder("scene " + Engine.scene + "\n");
 		foreach (Text t in Engine.FindAll<Text>().Where(t => t.gameObject.activeInHierarchy && !string.IsNullOrEmpty(t.text)))
 			s.Append("text " + t.name + ": " + t.text.Replace("\n", " / ") + "\n");
-		foreach (var b in Buttons()) s.Append("button " + b.name + (b.text == string.Empty ? "" : " " + b.text) + "\n");
+		foreach (var b in Buttons()) s.Append("button " + b.label + "\n");
 		MenuManager menu = Engine.Find<MenuManager>();
 		BoardManager board = Engine.Find<BoardManager>();
 		if (menu != null || board != null) s.Append("coins " + (menu != null ? menu.current_coins : board.current_coins) + "\n");
@@ -232,7 +241,7 @@ public static class Player {
 			case "pinch": Pinch(new Vector2(n[0], n[1]), n[2], n[3]); break;
 			case "tile": Tap(TilePoint((int)n[0], (int)n[1], (int)n[2])); break;
 			case "back": Back(); break;
-			case "click": Click(w[1], w.Length > 2 ? rest : null); break;
+			case "click": Click(string.Join(" ", w.Skip(1))); break;
 			case "press": Press(w[1], w.Skip(2).ToArray()); break;
 			case "type": Type(w[1], rest); break;
 			case "wait": Engine.Run(n[0]); return string.Empty;

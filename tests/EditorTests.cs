@@ -150,7 +150,7 @@ public class EditorTests : GameTest {
 		Assert.True(File.Exists(Path.Combine(data, "thumbnail_0.png")));
 		Assert.True(Field<bool>(Find<MenuManager>(), "facing_editor"));
 		Assert.Contains(Find<MenuManager>().ListOfMahjongs.GetComponentsInChildren<Text>(), t => t.text == "Play");
-		Player.Click("edit", "Edit");
+		Player.Click("edit Edit");
 		Run(1);
 		Assert.Equal(2, Editor._Total);
 		Assert.Equal(1, Editor.board_array_master[0, 6, 6]);

@@ -68,7 +68,7 @@ public abstract class GameTest : IDisposable {
 	protected void OpenLevel(int level) {
 		Press("MenuManager.StartButton");
 		Press("MenuManager.ClassicModeButton");
-		Player.Click("LevelChoice(Clone)", level.ToString());
+		Player.Click("LevelChoice(Clone) " + level.ToString());
 		Run(2);
 		Assert.Equal("base", Engine.scene);
 	}

@@ -55,7 +55,7 @@ public class MenuTests : GameTest {
 		Assert.Empty(Unlocked);
 		Press("MenuManager.MoveToCurrentLevel");
 		Assert.Equal("21", Unlocked[0]);
-		Player.Click("LevelChoice(Clone)", "22");
+		Player.Click("LevelChoice(Clone) 22");
 		Run(2);
 		Assert.Equal(("base", 22, 1), (Engine.scene, Board.level, Board.game_id));
 	}
@@ -216,7 +216,7 @@ public class MenuPanelTests : GameTest {
 		Assert.True(PlayerPrefs.HasKey("noads"));
 		Assert.Equal("Here you go", Messages["data"][2]["msg"].Value);
 		Assert.Equal("/**RATE**/", Messages["data"][3]["msg"].Value);
-		Player.Click("prefabRateSelnelix(Clone)");
+		Player.Click("prefabRateSelnelix(Clone) Rate the app");
 		Assert.Equal("yes", PlayerPrefs.GetString("hasrated"));
 		Assert.Contains(Engine.openedUrls, u => u.StartsWith("https://play.google.com/"));
 	}
@@ -258,14 +258,14 @@ public class MenuPanelTests : GameTest {
 		Image thumbnail = Menu.ListOfMahjongs.GetComponentsInChildren<Image>().Single(i => i.name == "thumbnail");
 		Assert.Equal(40, thumbnail.sprite.texture.width);
 		Assert.Equal(1, LevelSelection.mymahjong);
-		Player.Click("play", "Play");
+		Player.Click("play Play");
 		Run(1);
 		Assert.Equal("base", Engine.scene);
 		Assert.True(Board.is_mahjong);
 		Assert.Equal(14, Board.tiles_left);
 		Press("BoardManager.GoToHome");
 		Assert.True(Field<bool>(Menu, "facing_editor"));
-		Player.Click("edit", "Edit");
+		Player.Click("edit Edit");
 		Run(1);
 		Assert.Equal(("editor", 14), (Engine.scene, Find<Editor>()._Total));
 	}
@@ -287,7 +287,7 @@ public class MenuPanelTests : GameTest {
 		Press("MenuManager.PlayComMahjong", "99");
 		Assert.Equal(Find<Languages_Menu>().error_while_downloading, Menu.messageErrorCom.text);
 		Press("MenuManager.AcceptCommunityError");
-		Engine.FindAll<Button>().First(b => b.name == "prefabMahjongCom(Clone)").onClick.Invoke();
+		Player.Click("prefabMahjongCom(Clone) User not logged in");
 		Run(2);
 		Assert.Equal("base", Engine.scene);
 		Assert.True(Board.is_comMahjong);

@@ -6,7 +6,7 @@ using Xunit;
 /// <summary>Ads (J23) and analytics (J24), through the persistent AdManager and Analytics.</summary>
 public class ServiceTests : GameTest {
 	static Ad[] Shown(string unit) => Ad.shown.Where(a => a.adUnitId == unit).ToArray();
-	static void AcceptConsent() { Player.Click("accept"); Run(1); }
+	static void AcceptConsent() { Player.Click("accept Accept"); Run(1); }
 
 	void Level(int level) {
 		Progress(level, 2000);
@@ -35,7 +35,7 @@ public class ServiceTests : GameTest {
 		Run(3);
 		Press("MenuManager.StartButton");
 		Press("MenuManager.ClassicModeButton");
-		Player.Click("LevelChoice(Clone)", "20");
+		Player.Click("LevelChoice(Clone) 20");
 		Run(25);
 		Assert.Empty(Ad.shown);
 	}
@@ -50,7 +50,7 @@ public class ServiceTests : GameTest {
 		Press("BoardManager.GoToHome");
 		Press("MenuManager.MoveToCurrentLevel");
 		Analytics.instance.bannerAtTop = true;
-		Player.Click("LevelChoice(Clone)", "19");
+		Player.Click("LevelChoice(Clone) 19");
 		Run(2);
 		Assert.Single(Ad.shown.OfType<BannerView>());
 		Analytics.instance.showBannerOnlyEvenLevel = true;
