@@ -51,7 +51,6 @@ public static class Player {
 	static GameObject TileModel(Type renderer) {
 		var model = new GameObject("base_tile_model", renderer) { tag = "Tile" };
 		model.transform.localScale = new Vector3(2 * 2.9f, 2 * 4.1f, 1);
-		model.GetComponent<Renderer>().enabled = false;
 		return model;
 	}
 
@@ -98,6 +97,7 @@ public static class Player {
 		board.CameraRig = rig;
 		board.cameracontroller = controller;
 		board.base_tile_model = TileModel(typeof(SpriteRenderer));
+		board.base_tile_model.GetComponent<SpriteRenderer>().enabled = false; // tiles are dealt hidden until they Appear
 		board.SpriteSound = (board.soundBtn = SpriteButton("soundBtn", "sound")).GetComponent<Image>().sprite;
 		board.SpriteZoom = (board.autoZoomBtn = SpriteButton("autoZoomBtn", "zoom")).GetComponent<Image>().sprite;
 		board.LevelStructure = Asset("level_structure.json");
