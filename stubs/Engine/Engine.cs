@@ -91,7 +91,7 @@ namespace UnityEngine {
 		/// <summary>One frame: Start, Update, coroutines, end of frame, destroys, scene load.</summary>
 		public static void Frame() {
 			// a frame waiting on the network takes real time, so simulated time does not race it
-			if (WWW.pending > 0) System.Threading.Thread.Sleep(2);
+			if (WWW.pending > 0) System.Threading.Thread.Sleep(5);
 			frame++;
 			Time.time += FrameTime;
 			Time.realtimeSinceStartup += FrameTime;
