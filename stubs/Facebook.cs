@@ -1,6 +1,7 @@
 // Stand-in for the Facebook SDK (social sign-in): Init and login succeed at once for a local
-// user; the Graph API answers that user's friends list, which starts empty (a test may add
-// friends); sharing and app invites report success.
+// user; the Graph API answers that user's friends list, which starts with the names in the
+// FACEBOOK_FRIENDS setting (comma-separated, ids 1, 2, ...) or empty (a test may add friends);
+// sharing and app invites report success.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,7 +36,12 @@ namespace Facebook.Unity {
 		public static bool IsLoggedIn => AccessToken.CurrentAccessToken != null;
 		public static readonly List<string> shared = new List<string>();
 
-		public static void Reset() { IsInitialized = false; AccessToken.CurrentAccessToken = null; friends.Clear(); shared.Clear(); }
+		public static void Reset() {
+			IsInitialized = false; AccessToken.CurrentAccessToken = null; friends.Clear(); shared.Clear();
+			string names = Environment.GetEnvironmentVariable("FACEBOOK_FRIENDS");
+			if (!string.IsNullOrEmpty(names))
+				foreach (string name in names.Split(',')) friends.Add(((friends.Count + 1).ToString(), name.Trim()));
+		}
 		public static void Init(InitDelegate onInitComplete = null, HideUnityDelegate onHideUnity = null, string authResponse = null) {
 			IsInitialized = true;
 			onInitComplete?.Invoke();

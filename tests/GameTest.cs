@@ -21,6 +21,7 @@ public abstract class GameTest : IDisposable {
 		Environment.SetEnvironmentVariable("UNITY_DATA_PATH", data);
 		Environment.SetEnvironmentVariable("UNITY_SEED", "7");
 		Environment.SetEnvironmentVariable("UNITY_LANGUAGE", "English");
+		Environment.SetEnvironmentVariable("FACEBOOK_FRIENDS", null);
 		WWW.redirect = server.Address;
 		foreach (Type t in typeof(BoardManager).Assembly.GetTypes()) {
 			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))

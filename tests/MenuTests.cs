@@ -301,6 +301,7 @@ public class MenuPanelTests : GameTest {
 
 	[Fact]
 	public void FriendsBoardsAskForALoginThenForInvites() {
+		Environment.SetEnvironmentVariable("FACEBOOK_FRIENDS", "Ann Lee,Bob Ray");
 		Launch();
 		Run(3);
 		Press("MenuManager.StartButton");
@@ -312,7 +313,7 @@ public class MenuPanelTests : GameTest {
 		Press("MenuManager.LoginWithFB", "True");
 		WaitFor(() => !Field<bool>(Menu, "loading_community_data"));
 		Assert.True(Active(Menu.Com_invite_friends) && !Active(Menu.Com_Log_in_FB));
-		Assert.Contains(server.requests, r => r.EndsWith("cat=friends&fb_userid=local_user&friends_id="));
+		Assert.Contains(server.requests, r => r.EndsWith("cat=friends&fb_userid=local_user&friends_id=1,2"));
 		Press("MenuManager.InviteFriends", "True");
 		Assert.Contains("https://fb.me/YOUR_APP_LINK_ID", Facebook.Unity.FB.shared);
 	}
@@ -357,6 +358,10 @@ public class MenuPanelTests : GameTest {
 		Player.Back();
 		Run(1);
 		Assert.True(Field<bool>(Menu, "facing_intro"));
+		Assert.False(Engine.quit);
+		Player.Back();
+		Run(1);
+		Assert.True(Engine.quit);
 	}
 
 	[Fact]
