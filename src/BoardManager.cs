@@ -1928,6 +1928,7 @@ public class BoardManager : MonoBehaviour {
 						yield return new WaitForSeconds (0.001f);
 						tmp_count += 4;
 					}
+					coins_earned_rewarded.GetComponentsInChildren<Text> () [0].text = won_coins.ToString ();
 					coins_counter.text = won_coins.ToString ();
 					gainmore.GetComponent<Text> ().text = languages.Gain_More (won_coins);
 					gainmore.gameObject.SetActive (true);
@@ -1971,6 +1972,7 @@ public class BoardManager : MonoBehaviour {
 							yield return new WaitForSeconds (0.001f);
 							tmp_count += 4;
 						}
+						coins_counter.text = won_coins.ToString ();
 					}
 
 					//skip showing rewared since user isnt experiencing ads
@@ -1990,6 +1992,7 @@ public class BoardManager : MonoBehaviour {
 						yield return new WaitForSeconds (0.001f);
 						tmp_count += 4;
 					}
+					coins_counter.text = won_coins.ToString ();
 				}
 				//show options
 				if (game_of_the_day) {
@@ -2008,6 +2011,7 @@ public class BoardManager : MonoBehaviour {
 					yield return new WaitForSeconds (0.001f);
 					tmp_count += 4;
 				}
+				coins_counter.text = won_coins.ToString ();
 			}
 			//show options
 			if (game_of_the_day) {
@@ -2650,7 +2654,7 @@ public class BoardManager : MonoBehaviour {
 				if (json_player ["tilestyles"] ["casino"] != null) {
 					tileCasinoAvailable = true;
 				}
-				if (json_player ["tilestyles"] ["emerald"] != null || languages.language != "ChineseSimplified" || languages.language != "ChineseTraditional") {
+				if (json_player ["tilestyles"] ["emerald"] != null || (languages.language != "ChineseSimplified" && languages.language != "ChineseTraditional")) {
 					tileEmeraldAvailable = true;
 				}
 				if (json_player ["tilestyles"] ["pirates"] != null) {

@@ -114,8 +114,8 @@ public class CameraController : MonoBehaviour
         // past it.
         maxZoom = size;
 
-        // Records which axis set maxZoom. CheckBound clamps that axis on both edges and may centre
-        // the other.
+        // Records which axis set maxZoom. CheckBound clamps each axis while the view fits inside
+        // the bounds on it and centres it otherwise.
         if(Mathf.Abs((max_x - min_x) / 2) / m_Camera.aspect > Mathf.Abs((max_y - min_y) / 2))
         {
             wider_than_higher = true;
@@ -237,8 +237,8 @@ public class CameraController : MonoBehaviour
     {
         float x = transform.position.x;
         float z = transform.position.z;
-        // On the axis that set maxZoom, the view always fits inside the bounds, so clamping both
-        // edges cannot conflict.
+        // On the axis that set maxZoom too, the view is larger than the bounds when m_MinSize set
+        // the zoom, so it is clamped only while it fits and centred otherwise.
         if(wider_than_higher == true)
         {
             if (x + size * m_Camera.aspect > max_x)
@@ -250,6 +250,10 @@ public class CameraController : MonoBehaviour
             {
                 x = min_x + size * m_Camera.aspect;
 
+            }
+            if (size >= Mathf.Abs((max_x - min_x) / 2) / m_Camera.aspect)
+            {
+                x = (max_x + min_x) / 2;
             }
 
             // If the view is taller than the bounds, clamping would push between the two edges, so
@@ -281,6 +285,10 @@ public class CameraController : MonoBehaviour
             {
                     z = min_y + size;
 
+            }
+            if (size >= Mathf.Abs((max_y - min_y) / 2))
+            {
+                z = (max_y + min_y) / 2;
             }
 
             if (size < Mathf.Abs((max_x - min_x) / 2) / m_Camera.aspect)

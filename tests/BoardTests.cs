@@ -123,6 +123,7 @@ public class BoardTests : GameTest {
 		Assert.Equal(2, Board.rating);
 		Assert.Equal(Board.empty_star, Board.star_middle.sprite);
 		Assert.Equal(2000 + 3 * 18, Board.current_coins);
+		Assert.Equal("54", Board.coins_counter.text);
 		Assert.Equal("time under 1min10s", Board.TargetTimerText.text);
 		Press("BoardManager.RestartLevel");
 		Run(80);
@@ -238,6 +239,8 @@ public class BoardTests : GameTest {
 		Vector3 centre = camera.transform.position;
 		Assert.Equal(14.5f, centre.x, 3);
 		Assert.Equal(40f, Board.main_Camera.orthographicSize);
+		Player.Drag(new Vector2(540, 100), new Vector2(540, 150));
+		Assert.Equal(0f, Vector3.Distance(centre, camera.transform.position), 3);
 		Player.Pinch(new Vector2(540, 960), 200, 600);
 		Assert.Equal(30f, Board.main_Camera.orthographicSize);
 		Player.Drag(new Vector2(540, 960), new Vector2(1040, 960));
@@ -258,9 +261,12 @@ public class BoardTests : GameTest {
 	public void CustomizeSwitchesStylesLiveAndBuysWithCoins() {
 		Progress(2, 2000, ",\"tilestyles\":{\"egypt\":\"ok\"},\"bgstyles\":{\"wood\":\"ok\"}");
 		Launch();
+		PlayerPrefs.SetString("language", "ChineseSimplified");
 		OpenLevel(2);
 		Press("BoardManager.Customize");
 		Assert.True(Board.gamePaused);
+		Press("BoardManager.SelectStyle", "emerald");
+		Assert.NotEqual("emerald", PlayerPrefs.GetString("tile"));
 		Assert.Equal(Board.check, Board.tileEgypt.GetComponentsInChildren<Image>(true)[1].sprite);
 		Press("BoardManager.SelectStyle", "egypt");
 		Assert.True(Tiles.All(t => t.GetComponent<SpriteRenderer>().sprite == Board.sprite_obj_egypt[t._type]));

@@ -112,6 +112,7 @@ public class RewardTests : GameTest {
 		Run(6);
 		ClearBoard();
 		Assert.True(Active(Board.coins_earned_rewarded));
+		Assert.Equal("18", Board.coins_earned_rewarded.GetComponentsInChildren<Text>()[0].text);
 		Assert.Equal(Find<Languages_Board>().Gain_More(18), Board.gainmore.GetComponent<Text>().text);
 		Press("BoardManager.RewardAd");
 		Run(2);
