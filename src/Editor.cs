@@ -730,6 +730,7 @@ public class Editor : MonoBehaviour {
 		int true_total = 0;
 		int last_j = -1;
 		int last_f = -1;
+		json ["floors"].AsInt = _Floors;
 		for (int k = 0; k < _Floors; k++) {
 			int amount=0;
 			for (int i = 0; i < _X_tiles; i++) {
@@ -745,7 +746,8 @@ public class Editor : MonoBehaviour {
 				}
 			}
 			// Floors are written from the bottom until the first empty one, which sets "floors"
-			// and stops. Tiles above an empty floor are not saved.
+			// and stops; with no empty floor, "floors" stays the number of floors. Tiles above an
+			// empty floor are not saved.
 			if (amount > 0) {
 				json ["items"] [k].AsInt = amount;
 			} else {

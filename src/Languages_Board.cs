@@ -2795,6 +2795,8 @@ public class Languages_Board : MonoBehaviour {
 			RTLSupport(no_thx3);
 			RTLSupport(how_do_you_like);
 			RTLSupport(thx_feedback);
+			RTLSupport(level);
+			RTLSupport(remove_ads_for);
 
 			RTLSupport(emerald);
 			RTLSupport(emeraldPackTitle);

@@ -154,6 +154,13 @@ public class EditorTests : GameTest {
 		Run(1);
 		Assert.Equal(2, Editor._Total);
 		Assert.Equal(1, Editor.board_array_master[0, 6, 6]);
+		for (int f = 0; f < 10; f++) { Player.DoubleTap(Cell(f, 14, 16)); Run(0.5f); }
+		Press("Editor.SaveAndQuit");
+		WaitFor(() => Engine.scene == "main_menu");
+		Assert.Equal(10, Saved(0)["floors"].AsInt);
+		Press("MenuManager.PlayMyMahjong", "0");
+		Run(1);
+		Assert.Equal(12, Board.tiles_left);
 	}
 
 	[Fact]

@@ -41,6 +41,9 @@ public class LanguageTests : GameTest {
 		Launch();
 		Assert.Equal("\uFE90\uFECC\uFEDF\uFE8D", Find<Languages_Menu>().playMain.text);
 		Assert.Equal("Arabic", Find<Languages_Menu>().language);
+		OpenLevel(1);
+		Languages_Board board = Find<Languages_Board>();
+		Assert.All(new[] { board.level.text, board.remove_ads_for.text }, t => Assert.DoesNotContain(t, c => c >= '\u0621' && c <= '\u064A'));
 	}
 
 	[Fact]
