@@ -863,7 +863,7 @@ public class BoardManager : MonoBehaviour {
 		//check tiles above
 		if (f < _Floors - 1) {
 			//tile on the floor to my left, check tiles above 3 tiles
-			if (x == 0 && x < (_X_tiles - 2)) {
+			if (x == 0) {
 				// In column 0 the upper floor can only cover from columns x and x + 1, since x - 1
 				// would be -1.
 				if (y == 1) {

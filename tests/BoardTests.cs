@@ -74,6 +74,8 @@ public class BoardTests : GameTest {
 			TileManager[] order = Solve();
 			Match(order[0], order[1]);
 		}
+		OwnLayout("{\"width\":2,\"height\":2,\"floors\":10,\"total\":10,\"items\":[1,1,1,1,1,1,1,1,1,1],\"data\":[" + string.Join(",", Enumerable.Repeat("[[0,0]]", 10)) + "]}");
+		Assert.Equal(new[] { 9 }, Tiles.Where(t => t._moveable).Select(t => t._f));
 	}
 
 	[Fact]
