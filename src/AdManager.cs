@@ -184,11 +184,13 @@ public class AdManager : MonoBehaviour {
 			Analytics.instance.rewardedViewCount++;
 	
 		LevelSelection.reward_ad_is_playing = true;
-		rewardedNetwork = "admob";
+		if (string.IsNullOrEmpty(rewardedNetwork))
+			rewardedNetwork = "admob";
 
 		// A rewarded view also restarts the win interstitial cap, so a win ad does not follow a
 		// rewarded video right away.
-		Analytics.instance.last_win_interstitial = Time.realtimeSinceStartup;
+		if (Analytics.instance!=null)
+			Analytics.instance.last_win_interstitial = Time.realtimeSinceStartup;
 		
 		rewardBasedVideo.Show();
 	}
@@ -242,8 +244,8 @@ public class AdManager : MonoBehaviour {
 		}
 
 		// Width in density-independent units (160 dpi baseline); e.g. 1080 px at 480 dpi gives
-		// 360, so the standard banner is chosen.
-		float w = Screen.width / (Screen.dpi / 160f);
+		// 360, so the standard banner is chosen. An unknown density (0) also gets the standard one.
+		float w = Screen.dpi > 0 ? Screen.width / (Screen.dpi / 160f) : 0;
 
 		bannerID = "YOUR_BANNER_AD_UNIT_ID";
 
@@ -469,6 +471,8 @@ public class AdManager : MonoBehaviour {
 		boardManager.cameracontroller.loadingFromPause.SetActive(true);
 		boardManager.cameracontroller.loadingFromPause.GetComponentInChildren<Text>().text = boardManager.languages.loading_str;
 		string adUnitId = "YOUR_PAUSE_INTERSTITIAL_AD_UNIT_ID";
+		if (pauseInterstitial != null)
+			pauseInterstitial.Destroy();
 		pauseInterstitial = new InterstitialAd(adUnitId);
 		AdRequest request = new AdRequest.Builder().Build();
 		pauseInterstitial.LoadAd(request);

@@ -115,7 +115,7 @@ public class Analytics : MonoBehaviour {
 		// and flag; otherwise it waits for the callback.
 		if (!Application.RequestAdvertisingIdentifierAsync((string advertisingId, bool trackingEnabled, string error) => {
 			idfa = advertisingId;
-			idfa_limitad = trackingEnabled;
+			idfa_limitad = !trackingEnabled;
 			RegisterUser();
 		})) {
 			RegisterUser();

@@ -84,6 +84,9 @@ public class ServiceTests : GameTest {
 		Analytics.instance.last_win_interstitial = -1000;
 		ads.ShowWinInterstitial(0);
 		Assert.Single(Shown("YOUR_WIN_INTERSTITIAL_AD_UNIT_ID"));
+		Analytics.instance = null;
+		ads.PlayRewarded();
+		Assert.Single(Shown("YOUR_REWARDED_AD_UNIT_ID"));
 	}
 
 	[Fact]
@@ -120,7 +123,7 @@ public class ServiceTests : GameTest {
 	public void RegistrationAsksForConsentThenKeepsTheAudienceId() {
 		Launch(firstLaunch: true);
 		Assert.True(PlayerPrefs.HasKey("install_date"));
-		Assert.Contains(server.requests, r => r.StartsWith("/audience/newuser.php?g=mahjong") && r.EndsWith("&gdpr=0"));
+		Assert.Contains(server.requests, r => r.StartsWith("/audience/newuser.php?g=mahjong") && r.Contains("&l=0&") && r.EndsWith("&gdpr=0"));
 		WaitFor(() => Engine.FindAll<UnityEngine.UI.Text>().Any(t => t.name == "welcome" && t.text == "Welcome!"));
 		AcceptConsent();
 		WaitFor(() => PlayerPrefs.HasKey("audienceid"));
