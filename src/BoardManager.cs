@@ -1133,7 +1133,9 @@ public class BoardManager : MonoBehaviour {
 		game_has_been_shuffled = true;
 		schufflecontainer.SetActive (false);
 		gamePaused = false;
-		customize_button.SetActive(true);		
+		if (!game_of_the_day) {
+			customize_button.SetActive(true);
+		}
 		hint_button.gameObject.SetActive(true);
 		home_button.gameObject.SetActive (true);
 		StartCoroutine ("Flip_Tiles");
@@ -1894,7 +1896,7 @@ public class BoardManager : MonoBehaviour {
 
 
 
-		if (no_ads) {
+		if (no_ads && !game_of_the_day) {
 			won_coins = won_coins * 3;
 		}
 
@@ -2475,7 +2477,11 @@ public class BoardManager : MonoBehaviour {
 				int nextgameid = json ["ids"] [level - 1].AsInt;
 				LevelSelection.level = level;
 				LevelSelection.game_id = nextgameid;
-				SceneManager.LoadScene ("base");
+				if (portrait_mode) {
+					SceneManager.LoadScene ("base");
+				} else {
+					SceneManager.LoadScene ("base_landscape");
+				}
 			}
 		}
 	}
@@ -3421,10 +3427,10 @@ public class BoardManager : MonoBehaviour {
 				thousands_str = "0" + thousands_str;
 			}
 			string units_str = units.ToString ();
-			if (units < 100 && thousands > 0) {
+			if (units < 100 && millions > 0) {
 				units_str = "0" + units_str;
 			}
-			if (units < 10 && thousands > 0) {
+			if (units < 10 && millions > 0) {
 				units_str = "0" + units_str;
 			}
 			total_str = millions.ToString () + "," + thousands_str + "," + units_str;

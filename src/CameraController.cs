@@ -425,7 +425,7 @@ public class CameraController : MonoBehaviour
                         {
                             if(board.portrait_mode == true)
                             {
-                                min_y = board.tiles_array[0, b, a].transform.position.z - board.length_Tile * 6f;
+                                min_y = board.tiles_array[0, b, a].transform.position.z - board.length_Tile * 5f;
                             }
                             else
                             {

@@ -205,7 +205,7 @@ public class Languages_Board : MonoBehaviour {
 			levelreward10.text = "Félicitations d'avoir atteint le niveau 10!";
 			// This string is kept as a prefix ending in a space, so a level number can be appended
 			// after it. In some other languages the same field holds a full sentence instead.
-			levelreward10_str = "Congratulations on reaching level ";
+			levelreward10_str = "Félicitations d'avoir atteint le niveau ";
 			plus1000coins.text = "+ 1000 pièces!";
 			time_under  = "temps sous ";
 
@@ -2816,6 +2816,7 @@ public class Languages_Board : MonoBehaviour {
 			time_up         = ReturnRTLString(time_up);	
 			remove_ads_for_str  = ReturnRTLString(remove_ads_for_str);	
 			loading_str = ReturnRTLString(loading_str);	
+			levelreward10_str = ReturnRTLString(levelreward10_str);
 		}
 
 	}//void Set_buttons()
@@ -3358,7 +3359,7 @@ public class Languages_Board : MonoBehaviour {
 		if (language == "Japanese")
 			return min + "分" + sec + "秒以内のタイマー";
 		if (language == "German")
-			return "Stoppuhr unter" + min + "min" + sec + "s";
+			return "Stoppuhr unter " + min + "min" + sec + "s";
 		if (language == "Korean")
 			return "남은 시간 " + min  + "분 " + sec + "초 미만";
 		if (language == "Russian")

@@ -209,6 +209,12 @@ public class BoardTests : GameTest {
 		Run(60);
 		Assert.True(Board.gameEnded);
 		Assert.Equal("time is up", Board.lostcontainer.GetComponentsInChildren<Text>()[1].text);
+		PlayerPrefs.SetString("noads", "yes");
+		Press("BoardManager.RestartLevel");
+		int before = Board.current_coins;
+		ClearBoard();
+		Run(30);
+		Assert.Equal((Board.current_coins - before).ToString(), Board.coins_counter.text);
 	}
 
 	[Fact]

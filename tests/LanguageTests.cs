@@ -43,7 +43,7 @@ public class LanguageTests : GameTest {
 		Assert.Equal("Arabic", Find<Languages_Menu>().language);
 		OpenLevel(1);
 		Languages_Board board = Find<Languages_Board>();
-		Assert.All(new[] { board.level.text, board.remove_ads_for.text }, t => Assert.DoesNotContain(t, c => c >= '\u0621' && c <= '\u064A'));
+		Assert.All(new[] { board.level.text, board.remove_ads_for.text, board.levelreward10_str }, t => Assert.DoesNotContain(t, c => c >= '\u0621' && c <= '\u064A'));
 	}
 
 	[Fact]
