@@ -358,6 +358,9 @@ public class Editor : MonoBehaviour {
 							if(tile_selected){
 								selected_tile.GetComponent<Renderer>().material.color=new Color(1,1,1);
 								DeleteBtn.SetActive(false);
+								// A drag that ended without a hit left the held tile's cell cleared.
+								TileEditorManager held_tile=selected_tile.GetComponent<TileEditorManager>();
+								board_array_master[held_tile._f,held_tile._x,held_tile._y]=1;
 							}
 							if(Can_select_this_tile (hit.transform.gameObject)){
 								tile_selected=true;
@@ -431,8 +434,7 @@ public class Editor : MonoBehaviour {
 							bool no_ground = false;
 							// When dropped outside the usable range, the cell is clamped to the
 							// nearest valid one (0 to size-2) and the tile goes on the lowest
-							// floor that is empty at that exact cell. Only that single cell is
-							// checked, not the full footprint or the support below.
+							// floor where its footprint is free and the floor below carries it.
 							if(!inside_border){						
 								if(tile_x<0){
 									tile_x=0;
@@ -447,7 +449,7 @@ public class Editor : MonoBehaviour {
 									tile_y=_Y_tiles-2;
 								}
 								for (int floors = 0; floors < _Floors; floors++) {
-									if (board_array_master[floors, tile_x, tile_y] == 0) {
+									if (Lay_possible_here_on_this_floor (floors, tile_x, tile_y) && Can_lay_one_floor_above_here (floors - 1, tile_x, tile_y)) {
 										tile_position=new Vector3(tile_x*width_Tile+floors*0.3f,(_X_tiles-tile_x+_Y_tiles-tile_y)*0.1f+1*floors,tile_y*length_Tile+0.5f*floors);
 										selected_tile.transform.position=tile_position;
 										tiles_array[selected_tile_tm._f,selected_tile_tm._x,selected_tile_tm._y]=null;
@@ -730,6 +732,10 @@ public class Editor : MonoBehaviour {
 		int true_total = 0;
 		int last_j = -1;
 		int last_f = -1;
+		// Tiles and counts are written anew, so a layout saved before with more floors or tiles
+		// keeps none of its old entries.
+		json.Remove ("data");
+		json.Remove ("items");
 		json ["floors"].AsInt = _Floors;
 		for (int k = 0; k < _Floors; k++) {
 			int amount=0;
@@ -818,6 +824,7 @@ public class Editor : MonoBehaviour {
 					message.text = languages.downloading_thumb;	
 					mahjong_externalid= (string)response ["id"];
 					string pic_url = (string)response ["url"];		
+					json ["id"] = mahjong_externalid;
 					json.SaveToFile (filename);
 					WWW pic_www = new WWW (pic_url);
 					yield return pic_www;

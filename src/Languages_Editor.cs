@@ -1285,6 +1285,7 @@ public class Languages_Editor : MonoBehaviour {
 			downloading_thumb = ReturnRTLString (downloading_thumb);
 			saving_str = ReturnRTLString (saving_str);
 			too_many = ReturnRTLString (too_many);
+			too_high = ReturnRTLString (too_high);
 			out_of_border_str = ReturnRTLString (out_of_border_str);
 			tiles_left_str = ReturnRTLString (tiles_left_str);
 			tile_left_str = ReturnRTLString (tile_left_str);

@@ -111,6 +111,14 @@ public class EditorTests : GameTest {
 		Player.Drag(Cell(0, 14, 4), Cell(0, 5, 10));
 		Run(0.5f);
 		Assert.Equal(1, Editor.board_array_master[1, 5, 10]);
+		Lay(0, 4);
+		Player.Drag(Cell(1, 5, 10), Cell(0, -3, 5));
+		Run(0.5f);
+		Assert.Equal((0, 1), (Editor.board_array_master[0, 0, 5], Editor.board_array_master[1, 5, 10]));
+		Player.Drag(Cell(1, 5, 10), new Vector2(-100000, 960));
+		Player.Tap(Cell(1, 2, 2));
+		Run(0.5f);
+		Assert.Equal(1, Editor.board_array_master[1, 5, 10]);
 	}
 
 	[Fact]
@@ -161,6 +169,15 @@ public class EditorTests : GameTest {
 		Press("MenuManager.PlayMyMahjong", "0");
 		Run(1);
 		Assert.Equal(12, Board.tiles_left);
+		Press("BoardManager.GoToHome");
+		Press("MenuManager.StartButton");
+		Press("MenuManager.EditorMode");
+		Player.Click("edit Edit");
+		Run(1);
+		for (int f = 9; f >= 8; f--) { Player.Tap(Cell(f, 14, 16)); Run(0.5f); Press("Editor.Delete_tile"); }
+		Press("Editor.SaveAndQuit");
+		WaitFor(() => Engine.scene == "main_menu");
+		Assert.Equal((8, 8, 8), (Saved(0)["floors"].AsInt, Saved(0)["items"].Count, Saved(0)["data"].Count));
 	}
 
 	[Fact]

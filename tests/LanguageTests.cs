@@ -44,6 +44,9 @@ public class LanguageTests : GameTest {
 		OpenLevel(1);
 		Languages_Board board = Find<Languages_Board>();
 		Assert.All(new[] { board.level.text, board.remove_ads_for.text, board.levelreward10_str }, t => Assert.DoesNotContain(t, c => c >= '\u0621' && c <= '\u064A'));
+		Press("BoardManager.GoToHome");
+		Press("MenuManager.CreateNewMahjong");
+		Assert.DoesNotContain(Find<Languages_Editor>().too_high, c => c >= '\u0621' && c <= '\u064A');
 	}
 
 	[Fact]
