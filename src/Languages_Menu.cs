@@ -1295,7 +1295,7 @@ public class Languages_Menu : MonoBehaviour
             mainTitle.lineSpacing = 1;
             mainTitle.fontStyle = FontStyle.Bold;
             loading_str = "불러오는 중...";
-            played = "복구 완료";
+            played = "플레이";
             times = "회";
             yourself = "당신!";
             user_not_logged_in = "유저 로그인되어있지 않음";
@@ -1796,7 +1796,7 @@ public class Languages_Menu : MonoBehaviour
             customize.text = "Dostosuj";
             invite_your_friends.fontSize = 22;
             customize.fontSize = 18;
-            invite_more_friends.text = "Zaproś swoich przyjaciół";
+            invite_your_friends.text = "Zaproś swoich przyjaciół";
             loading.text = "Ładowanie…";
             no_friends.text = "Żaden z Twoich znajomych z Facebooka nie jest połączony.\n\nZaproś ich, aby grać na ich planszach i dzielić się z nimi swoimi!";
             invite_more_friends.text = "Zaproś więcej przyjaciół!";
@@ -2704,6 +2704,7 @@ public class Languages_Menu : MonoBehaviour
             user_not_logged_in = "Pengguna tidak tersambung";
             appear_offline = "Kamu sedang offline. Silahkan coba beb";
             downloading_board = "Mengunduh papan...";
+            error_while_downloading = "Terjadi kesalahan saat mengunduh papan. Silakan coba lagi nanti...";
             remove_ads_for_str = "Hilangkan iklan";
             preview = "Pratinjau tidak tersedia";
             play = "Main";
@@ -2779,6 +2780,7 @@ public class Languages_Menu : MonoBehaviour
             restore_purchase.text = "Kembalikan Pembelian";
             my_mahjong2.text = "My Mahjong";
             create_new.text = "Mulai Mahjong baru";
+            nothing_yet.text = "Kamu belum punya Mahjong.\n\nKlik tombol buat untuk memulai!";
 
             community.text = "Komunitas";
             most_popular.text = "Terpopuler";
@@ -2965,7 +2967,7 @@ public class Languages_Menu : MonoBehaviour
         }
         if (language == "Portuguese")
         {
-            return "Bienvenue sur " + game_title + "! Nous avons ajouté 2000 pièces à votre solde. Profitez-bien!";
+            return "Bem-vindo ao " + game_title + "! Adicionámos 2000 fichas à sua conta. Divirta-se!";
         }
         if (language == "Italian")
         {
@@ -3001,7 +3003,7 @@ public class Languages_Menu : MonoBehaviour
         }
         if (language == "Arabic")
         {
-            return "مرحبا بك في ماهجونج الذهب! لقد تم إضافة ٥٠٠ قطعة معدنية لحسابك. استمتع باللعب!";
+            return "مرحبا بك في ماهجونج الذهب! لقد تم إضافة ٢٠٠٠ قطعة معدنية لحسابك. استمتع باللعب!";
         }
         if (language == "Hungarian")
         {

@@ -390,7 +390,7 @@ public class MenuManager : MonoBehaviour {
 		if(PlayerPrefs.HasKey("rewarded_timetarget")){
 			timetarget = DateTime.ParseExact(PlayerPrefs.GetString("rewarded_timetarget"),"HH:mm:ss dd/MM/yyyy",CultureInfo.InvariantCulture);
 		} else {
-			PlayerPrefs.SetString("rewarded_timetarget",timetarget.ToString("HH:mm:ss dd/MM/yyyy"));
+			PlayerPrefs.SetString("rewarded_timetarget",timetarget.ToString("HH:mm:ss dd/MM/yyyy",CultureInfo.InvariantCulture));
 		}
 		
 		float timeleft = (float)(timetarget - current).TotalSeconds;
@@ -1313,7 +1313,7 @@ public class MenuManager : MonoBehaviour {
 		SimpleJSON.JSONNode json_msg = SimpleJSON.JSONNode.LoadFromFile(filename);
 		for(int i=0;i<json_msg["data"].Count;i++){
 			if(json_msg["data"][i]["sent"] != null && json_msg["data"][i]["sent"] == "no"){
-				StartCoroutine(SendToSelnelixServer((string)json_msg["data"][i]["msg"]));
+				StartCoroutine(SendToSelnelixServer((string)json_msg["data"][i]["msg"], true));
 			}
 		}
 	}
@@ -1831,6 +1831,7 @@ public class MenuManager : MonoBehaviour {
 			start_at_level += level_per_container;
 		} else {
 			start_at_level -= level_per_container;
+			moving = false;
 		}
 	}
 	
@@ -1992,11 +1993,12 @@ public class MenuManager : MonoBehaviour {
 		Set_text_balance(current_coins);
 		PlayerPrefs.SetInt("coins",current_coins);
 		json_player["coins"] = current_coins.ToString();
+		json_player.SaveToFile(filename);
 		Play_Sound("cash");
 		rewardedAvailable = false;
 		DateTime current = DateTime.UtcNow;
 		DateTime timetarget = current.AddHours(6);
-		PlayerPrefs.SetString("rewarded_timetarget",timetarget.ToString("HH:mm:ss dd/MM/yyyy"));
+		PlayerPrefs.SetString("rewarded_timetarget",timetarget.ToString("HH:mm:ss dd/MM/yyyy",CultureInfo.InvariantCulture));
 		secondsleft = 21600;
 		countdownrunning = false;
 		StartCoroutine("RewardedCounter");
@@ -2561,13 +2563,13 @@ public class MenuManager : MonoBehaviour {
 		CreateMsgFeed();
 	}
 
-	private IEnumerator SendToSelnelixServer(string content){
+	private IEnumerator SendToSelnelixServer(string content, bool resend = false){
 		string filename = Application.persistentDataPath + "/messages.json";
 		if(!File.Exists(filename)){
 			SimpleJSON.JSONNode json_messages = SimpleJSON.JSONNode.Parse("{\"data\":[{\"sender\":\"user\"}]}");
 			json_messages["data"][0]["msg"] = content;
 			json_messages.SaveToFile(filename);
-		} else {
+		} else if(!resend) {
 			SimpleJSON.JSONNode json_messages = SimpleJSON.JSONNode.LoadFromFile(filename);
 			json_messages["data"][-1]["sender"] = "user";
 			json_messages["data"][json_messages["data"].Count-1]["msg"] = content;
@@ -2590,7 +2592,9 @@ public class MenuManager : MonoBehaviour {
 			json_sent.SaveToFile(filename);
 		} else {
 			SimpleJSON.JSONNode json_failed = SimpleJSON.JSONNode.LoadFromFile(filename);
-			json_failed["data"][json_failed["data"].Count-1]["sent"] = "no";
+			if(!resend){
+				json_failed["data"][json_failed["data"].Count-1]["sent"] = "no";
+			}
 			json_failed.SaveToFile(filename);
 			PlayerPrefs.SetInt("SendMessage",1);
 		}
@@ -2610,10 +2614,10 @@ public class MenuManager : MonoBehaviour {
 				new_central_3 = "0" + new_central_3;
 			}
 			string new_right_3 = right_3.ToString();
-			if(right_3 <100 && central_3>0){
+			if(right_3 <100 && left_3>0){
 				new_right_3 = "0" + new_right_3;
 			}
-			if(right_3 < 10 && central_3>0){
+			if(right_3 < 10 && left_3>0){
 				new_right_3 = "0" + new_right_3;
 			}
 			amount_text = left_3.ToString() + "," + new_central_3 + "," + new_right_3;
@@ -2901,6 +2905,9 @@ public class MenuManager : MonoBehaviour {
 
 	private void FBFriendsListCallback(IGraphResult result){
 		fbfriendslist_loading.SetActive(false);
+		foreach (Transform child in FBFriendsList.transform) {
+			Destroy(child.gameObject);
+		}
 		float padding_new_friend=0f;
 		SimpleJSON.JSONNode json_parse = SimpleJSON.JSONNode.Parse(result.RawResult);
 		if(json_parse["friends"]["data"] != null && json_parse["friends"]["data"].Count>0){

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -18,6 +19,9 @@ public class MenuTests : GameTest {
 		Assert.Equal(2000, PlayerData["coins"].AsInt);
 		Assert.Equal("selnelix", Messages["data"][0]["sender"].Value);
 		Assert.Contains("We added 2000 coins", Messages["data"][0]["msg"].Value);
+		Languages_Menu languages = Find<Languages_Menu>();
+		languages.language = "Portuguese";
+		Assert.StartsWith("Bem-vindo", languages.Welcome("Mahjong Gold"));
 		Assert.True(Active(Menu.notification));
 		Press("MenuManager.tutorialStartBtn");
 		Assert.Equal(("base", 1, 305), (Engine.scene, Board.level, Board.game_id));
@@ -53,6 +57,7 @@ public class MenuTests : GameTest {
 		Assert.Equal(15, Levels.Count(b => b.onClick.listenerCount == 0));
 		Press("MenuManager.Show_next_levels");
 		Assert.Empty(Unlocked);
+		for (int page = 0; page < 49; page++) Press("MenuManager.Show_next_levels");
 		Press("MenuManager.MoveToCurrentLevel");
 		Assert.Equal("21", Unlocked[0]);
 		Player.Click("LevelChoice(Clone) 22");
@@ -89,10 +94,13 @@ public class MenuTests : GameTest {
 
 	[Fact]
 	public void RewardedVideoGives2000CoinsThenWaitsSixHours() {
+		CultureInfo.CurrentCulture = new CultureInfo("fi-FI");
 		Launch();
+		Player.Start();
+		Run(2);
 		Assert.False(Field<bool>(Menu, "rewardedAvailable"));
 		Assert.StartsWith("0:09:", Menu.RewardedBtn.GetComponentsInChildren<Text>(true)[2].text);
-		PlayerPrefs.SetString("rewarded_timetarget", DateTime.UtcNow.AddSeconds(-1).ToString("HH:mm:ss dd/MM/yyyy"));
+		PlayerPrefs.SetString("rewarded_timetarget", DateTime.UtcNow.AddSeconds(-1).ToString("HH:mm:ss dd/MM/yyyy", CultureInfo.InvariantCulture));
 		Engine.ApplicationPause(false);
 		Run(2);
 		Press("MenuManager.ShowRewardedOption");
@@ -102,7 +110,7 @@ public class MenuTests : GameTest {
 		Assert.Equal(4000, Menu.current_coins);
 		Assert.Equal(4000, PlayerPrefs.GetInt("coins"));
 		Assert.Contains("5:59:5", Menu.RewardedBtn.GetComponentsInChildren<Text>(true)[2].text);
-		DateTime target = DateTime.ParseExact(PlayerPrefs.GetString("rewarded_timetarget"), "HH:mm:ss dd/MM/yyyy", null);
+		DateTime target = DateTime.ParseExact(PlayerPrefs.GetString("rewarded_timetarget"), "HH:mm:ss dd/MM/yyyy", CultureInfo.InvariantCulture);
 		Assert.InRange((target - DateTime.UtcNow).TotalHours, 5.9, 6);
 		Press("MenuManager.CloseRewardedOption");
 		Press("MenuManager.ShowRewardedOption");
