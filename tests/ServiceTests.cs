@@ -123,7 +123,7 @@ public class ServiceTests : GameTest {
 	public void RegistrationAsksForConsentThenKeepsTheAudienceId() {
 		Launch(firstLaunch: true);
 		Assert.True(PlayerPrefs.HasKey("install_date"));
-		Assert.Contains(server.requests, r => r.StartsWith("/audience/newuser.php?g=mahjong") && r.Contains("&l=0&") && r.EndsWith("&gdpr=0"));
+		WaitFor(() => server.requests.Any(r => r.StartsWith("/audience/newuser.php?g=mahjong") && r.Contains("&l=0&") && r.EndsWith("&gdpr=0")));
 		WaitFor(() => Engine.FindAll<UnityEngine.UI.Text>().Any(t => t.name == "welcome" && t.text == "Welcome!"));
 		AcceptConsent();
 		WaitFor(() => PlayerPrefs.HasKey("audienceid"));
