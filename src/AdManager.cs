@@ -369,20 +369,20 @@ public class AdManager : MonoBehaviour {
 
 	public void HandleClickWinInterstitial(object sender, System.EventArgs args)
 	{
-		string n = "admob";
+		string network = "admob";
 		// Network for click reporting: any adapter without "admob" in its name counts as facebook,
 		// unless it contains "unity".
 		if (!string.IsNullOrEmpty(winInterstitial.MediationAdapterClassName())) {
 			if (winInterstitial.MediationAdapterClassName().ToLower().IndexOf("admob")==-1)
-				n = "facebook";
+				network = "facebook";
 		}
 		if (!string.IsNullOrEmpty(winInterstitial.MediationAdapterClassName())) {
 			if (winInterstitial.MediationAdapterClassName().ToLower().IndexOf("unity")>-1)
-				n = "unityads";
+				network = "unityads";
 		}
 
 		if (Analytics.instance!=null)
-			Analytics.instance.SendClick (n, interstitialWinID);
+			Analytics.instance.SendClick (network, interstitialWinID);
 	}
 
 	public void HandleOnWinInterstitialClosed(object sender, System.EventArgs args)
@@ -392,34 +392,34 @@ public class AdManager : MonoBehaviour {
 
 	public void HandleClickShuffleInterstitial(object sender, System.EventArgs args)
 	{
-		string n = "admob";
+		string network = "admob";
 		if (!string.IsNullOrEmpty(shuffleInterstitial.MediationAdapterClassName())) {
 			if (shuffleInterstitial.MediationAdapterClassName().ToLower().IndexOf("admob")==-1)
-				n = "facebook";
+				network = "facebook";
 		}
 		if (!string.IsNullOrEmpty(shuffleInterstitial.MediationAdapterClassName())) {
 			if (shuffleInterstitial.MediationAdapterClassName().ToLower().IndexOf("unity")>-1)
-				n = "unityads";
+				network = "unityads";
 		}
 			
 		if (Analytics.instance!=null)
-			Analytics.instance.SendClick (n, interstitialShuffleID);
+			Analytics.instance.SendClick (network, interstitialShuffleID);
 	}
 
 	public void HandleClickPauseInterstitial(object sender, System.EventArgs args)
 	{
-		string n = "admob";
+		string network = "admob";
 		if (!string.IsNullOrEmpty(pauseInterstitial.MediationAdapterClassName())) {
 			if (pauseInterstitial.MediationAdapterClassName().ToLower().IndexOf("admob")==-1)
-				n = "facebook";
+				network = "facebook";
 		}
 		if (!string.IsNullOrEmpty(pauseInterstitial.MediationAdapterClassName())) {
 			if (pauseInterstitial.MediationAdapterClassName().ToLower().IndexOf("unity")>-1)
-				n = "unityads";
+				network = "unityads";
 		}
 
 		if (Analytics.instance!=null)
-			Analytics.instance.SendClick (n, interstitialPauseID);
+			Analytics.instance.SendClick (network, interstitialPauseID);
 	}
 
 	public void HandleBannerLoaded(object sender, System.EventArgs args)
@@ -430,14 +430,14 @@ public class AdManager : MonoBehaviour {
 
 	public void HandleClickBanner(object sender, System.EventArgs args)
 	{
-		string n = "admob";
+		string network = "admob";
 		if (!string.IsNullOrEmpty(bannerView.MediationAdapterClassName())) {
 			if (bannerView.MediationAdapterClassName().ToLower().IndexOf("admob")==-1)
-				n = "facebook";
+				network = "facebook";
 		}
 				
 		if (Analytics.instance!=null)
-			Analytics.instance.SendClick (n, bannerID);
+			Analytics.instance.SendClick (network, bannerID);
 	}
 
 	/// <summary>
@@ -536,17 +536,17 @@ public class AdManager : MonoBehaviour {
 
 	public void HandleClickStartInterstitial(object sender, System.EventArgs args)
 	{
-		string n = "admob";
+		string network = "admob";
 		if (!string.IsNullOrEmpty(startInterstitial.MediationAdapterClassName())) {
 			if (startInterstitial.MediationAdapterClassName().ToLower().IndexOf("admob")==-1)
-				n = "facebook";
+				network = "facebook";
 		}
 		if (!string.IsNullOrEmpty(startInterstitial.MediationAdapterClassName())) {
 			if (startInterstitial.MediationAdapterClassName().ToLower().IndexOf("unity")>-1)
-				n = "unityads";
+				network = "unityads";
 		}
 		if (Analytics.instance!=null) 
-			Analytics.instance.SendClick (n, startInterstitialId);
+			Analytics.instance.SendClick (network, startInterstitialId);
 	}
 
     /// <summary>
