@@ -470,14 +470,13 @@ public class AdManager : MonoBehaviour {
 		boardManager.gamePaused = true;
 		boardManager.cameracontroller.loadingFromPause.SetActive(true);
 		boardManager.cameracontroller.loadingFromPause.GetComponentInChildren<Text>().text = boardManager.languages.loading_str;
-		string adUnitId = "YOUR_PAUSE_INTERSTITIAL_AD_UNIT_ID";
+		interstitialPauseID = "YOUR_PAUSE_INTERSTITIAL_AD_UNIT_ID";
 		if (pauseInterstitial != null)
 			pauseInterstitial.Destroy();
-		pauseInterstitial = new InterstitialAd(adUnitId);
+		pauseInterstitial = new InterstitialAd(interstitialPauseID);
 		AdRequest request = new AdRequest.Builder().Build();
 		pauseInterstitial.LoadAd(request);
 		pauseInterstitial.OnAdLeavingApplication += HandleClickPauseInterstitial;
-		interstitialPauseID = adUnitId;
 		float t = 0;
 		// Waits at most about 2.5 seconds, checking every 0.2s; if the ad is not ready by then,
 		// play resumes with no ad.
