@@ -135,7 +135,7 @@ public class Editor : MonoBehaviour {
 					// nearer cells slightly so overlapping tiles stack in draw order. The same
 					// formula is used in Update.
 					Vector3 tile_position = new Vector3 (tile_x * width_Tile + i * 0.3f, (_X_tiles - tile_x + _Y_tiles - tile_y) * 0.1f + 1 * i, tile_y * length_Tile + 0.5f * i);
-					tiles_array [i, tile_x, tile_y] = (GameObject)Instantiate (base_tile_model, tile_position, Quaternion.Euler (90, 0, 0));
+					tiles_array [i, tile_x, tile_y] = Instantiate (base_tile_model, tile_position, Quaternion.Euler (90, 0, 0));
 					tiles_array [i, tile_x, tile_y].AddComponent<BoxCollider> ();
 					tiles_array [i, tile_x, tile_y].AddComponent<TileEditorManager> ();
 					tiles_array [i, tile_x, tile_y].GetComponent<TileEditorManager> ().editor=GetComponent<Editor>();
@@ -328,7 +328,7 @@ public class Editor : MonoBehaviour {
 								//create tile here
 								if(_Total<164){
 									tile_position=new Vector3(tile_x*width_Tile+f*0.3f,(_X_tiles-tile_x+_Y_tiles-tile_y)*0.1f+1*f,tile_y*length_Tile+0.5f*f);
-									tiles_array[f,tile_x,tile_y]=(GameObject)Instantiate(base_tile_model,tile_position,Quaternion.Euler(90,0,0));
+									tiles_array[f,tile_x,tile_y]=Instantiate(base_tile_model,tile_position,Quaternion.Euler(90,0,0));
 									tiles_array[f,tile_x,tile_y].AddComponent<BoxCollider>();
 									tiles_array[f,tile_x,tile_y].AddComponent<TileEditorManager>();
 									tiles_array[f,tile_x,tile_y].GetComponent<TileEditorManager>().editor=GetComponent<Editor>();
@@ -822,8 +822,8 @@ public class Editor : MonoBehaviour {
 				// and the flow goes on without it either way.
 				if (response ["id"] != null) {
 					message.text = languages.downloading_thumb;	
-					mahjong_externalid= (string)response ["id"];
-					string pic_url = (string)response ["url"];		
+					mahjong_externalid= response ["id"];
+					string pic_url = response ["url"];		
 					json ["id"] = mahjong_externalid;
 					json.SaveToFile (filename);
 					WWW pic_www = new WWW (pic_url);
