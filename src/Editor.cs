@@ -32,8 +32,8 @@ public class Editor : MonoBehaviour {
 	private int step_tuto=1;
 	private GameObject selected_tile;
 	private Vector3 original_position;
-	private float time1;
-	private float time2;
+	private float second_tap_time;
+	private float first_tap_time;
 	private bool isTap;
 	private bool tile_selected;
 	private bool paused;
@@ -179,7 +179,7 @@ public class Editor : MonoBehaviour {
 		// A first touch starts a tap window of 0.2 s. If no second touch comes in that time, the
 		// tap counts as a single tap and selects the tile, turning it green and showing the delete
 		// button.
-		if(isTap && Time.time-time2>0.2f){
+		if(isTap && Time.time-first_tap_time>0.2f){
 			isTap=false;
 			if(tile_selected){
 				// While the tutorial is on, selection highlighting is only allowed during step 3,
@@ -230,11 +230,11 @@ public class Editor : MonoBehaviour {
 						touch_start=Time.time;
 						//is Tap?
 						if(isTap){
-							time1=Time.time;
+							second_tap_time=Time.time;
 							isTap=false;
 							// A second Began within 0.2 s of the first counts as a double tap,
 							// which creates a tile.
-							if((time1-time2)<0.2f){
+							if((second_tap_time-first_tap_time)<0.2f){
 								if(!inside_border){
 									StartCoroutine(DisplayError(languages.out_of_border_str));
 									return;
@@ -350,7 +350,7 @@ public class Editor : MonoBehaviour {
 							}
 						}else{
 							if(!isTap){
-								time2=Time.time;
+								first_tap_time=Time.time;
 								isTap=true;
 							}
 						}
@@ -431,7 +431,7 @@ public class Editor : MonoBehaviour {
 							selected_tile_tm._f=f;
 						}else{
 							//Out of bounds, move it in
-							bool no_ground = false;
+							bool placed = false;
 							// When dropped outside the usable range, the cell is clamped to the
 							// nearest valid one (0 to size-2) and the tile goes on the lowest
 							// floor where its footprint is free and the floor below carries it.
@@ -448,24 +448,24 @@ public class Editor : MonoBehaviour {
 								if(tile_y>=_Y_tiles-1){
 									tile_y=_Y_tiles-2;
 								}
-								for (int floors = 0; floors < _Floors; floors++) {
-									if (Lay_possible_here_on_this_floor (floors, tile_x, tile_y) && Can_lay_one_floor_above_here (floors - 1, tile_x, tile_y)) {
-										tile_position=new Vector3(tile_x*width_Tile+floors*0.3f,(_X_tiles-tile_x+_Y_tiles-tile_y)*0.1f+1*floors,tile_y*length_Tile+0.5f*floors);
+								for (int floor = 0; floor < _Floors; floor++) {
+									if (Lay_possible_here_on_this_floor (floor, tile_x, tile_y) && Can_lay_one_floor_above_here (floor - 1, tile_x, tile_y)) {
+										tile_position=new Vector3(tile_x*width_Tile+floor*0.3f,(_X_tiles-tile_x+_Y_tiles-tile_y)*0.1f+1*floor,tile_y*length_Tile+0.5f*floor);
 										selected_tile.transform.position=tile_position;
 										tiles_array[selected_tile_tm._f,selected_tile_tm._x,selected_tile_tm._y]=null;
-										tiles_array[floors,tile_x,tile_y]=selected_tile;
-										selected_tile_tm._f=floors;
+										tiles_array[floor,tile_x,tile_y]=selected_tile;
+										selected_tile_tm._f=floor;
 										selected_tile_tm._x=tile_x;
 										selected_tile_tm._y=tile_y;
-										board_array_master[floors,tile_x,tile_y]=1;
-										no_ground = true;
+										board_array_master[floor,tile_x,tile_y]=1;
+										placed = true;
 										break;
 									}
 								}
 							}
 							// If no placement happened, the tile returns to its original cell so
 							// the board array stays in step with the scene.
-							if(!no_ground){
+							if(!placed){
 								selected_tile.transform.position=original_position;
 								board_array_master[selected_tile_tm._f,selected_tile_tm._x,selected_tile_tm._y]=1;
 							}
@@ -520,12 +520,12 @@ public class Editor : MonoBehaviour {
 			check_animating = true;	
 			Check.SetActive (true);
 			Color colorcheck = Color.white;
-			float widden = 15;
+			float size = 15;
 			while (colorcheck.a>0.03f) {
 				colorcheck.a -= 0.03f;
 				Check.GetComponent<Image> ().color = colorcheck;
-				widden += 4f;
-				Check.GetComponent<RectTransform> ().sizeDelta = new Vector2 (widden, widden);
+				size += 4f;
+				Check.GetComponent<RectTransform> ().sizeDelta = new Vector2 (size, size);
 				yield return new WaitForFixedUpdate ();
 			}
 			Check.SetActive (false);
