@@ -558,8 +558,7 @@ public class Editor : MonoBehaviour {
 			if(y_error>140f){
 				y_error=140;
 			}
-			Vector2 WorldObject_ScreenPosition=new Vector2(x_error,y_error);
-			ErrorMsg.GetComponent<RectTransform> ().anchoredPosition=WorldObject_ScreenPosition;
+			ErrorMsg.GetComponent<RectTransform> ().anchoredPosition=new Vector2(x_error,y_error);
 			is_showing_error=true;
 			ErrorMsg.SetActive(true);			
 			yield return new WaitForSeconds (1.5f);
@@ -829,8 +828,7 @@ public class Editor : MonoBehaviour {
 					WWW pic_www = new WWW (pic_url);
 					yield return pic_www;
 					if (string.IsNullOrEmpty (pic_www.error)) {
-						Texture2D response2 = pic_www.texture;
-						File.WriteAllBytes (Application.persistentDataPath + "/thumbnail_" + mymahjong.ToString () + ".png", response2.EncodeToPNG ());
+						File.WriteAllBytes (Application.persistentDataPath + "/thumbnail_" + mymahjong.ToString () + ".png", pic_www.texture.EncodeToPNG ());
 					}
 					ShowFinalActionsBtn (play_after);
 				} else {

@@ -1301,10 +1301,10 @@ public class Languages_Editor : MonoBehaviour {
 	/// </summary>
 	void RTLSupport (Text target)
 	{
-		bool a = true;
-		bool b = true;
+		bool tashkeel = true;
+		bool hinduNumbers = true;
 		
-		target.text = ArabicSupport.ArabicFixer.Fix (target.text, a, b);
+		target.text = ArabicSupport.ArabicFixer.Fix (target.text, tashkeel, hinduNumbers);
 		
 	}
 
@@ -1315,10 +1315,10 @@ public class Languages_Editor : MonoBehaviour {
 	string ReturnRTLString (string text)
 	{
 
-		bool a = true;
-		bool b = true;
+		bool tashkeel = true;
+		bool hinduNumbers = true;
 		
-		return ArabicSupport.ArabicFixer.Fix (text, a, b);
+		return ArabicSupport.ArabicFixer.Fix (text, tashkeel, hinduNumbers);
 
 	}
 
