@@ -1319,7 +1319,7 @@ public class BoardManager : MonoBehaviour {
 					// floor plus 0.1 per step toward low x and y, so those tiles draw on top.
 					// Example: with X = 30 and Y = 20, tile (f = 1, x = 4, y = 5) is at (11.9,
 					// 5.1, 21.0).
-					Vector3 newTilePosition = new Vector3 ((x * width_Tile) + ((float)f * 0.3f), ((float)(_X_tiles - x + _Y_tiles - y) ) * 0.1f + (1f * (float)f), ((float)y * length_Tile) + (0.5f * (float)f));
+					Vector3 newTilePosition = new Vector3 ((x * width_Tile) + (f * 0.3f), (_X_tiles - x + _Y_tiles - y) * 0.1f + (1f * f), (y * length_Tile) + (0.5f * f));
 
 					tiles_array [f, x, y] = Instantiate (base_tile_model, newTilePosition, Quaternion.Euler (90f, 0f, 0f));
 					tiles_array [f, x, y].AddComponent<BoxCollider> ();
@@ -3138,7 +3138,7 @@ public class BoardManager : MonoBehaviour {
 			if (new_item != null) {
 				Destroy (new_item.gameObject);
 			}
-			new_item = Instantiate (purchase, new Vector3 (0, 0, 0), Quaternion.Euler (0, 0, 0)) as Button;
+			new_item = Instantiate (purchase, new Vector3 (0, 0, 0), Quaternion.Euler (0, 0, 0));
 			new_item.transform.SetParent (PurchaseContainer.transform, false);
 			new_item.GetComponent<RectTransform> ().anchoredPosition = new Vector2 (15f, -20f);
 			coin_count_buy_menu.text = current_coins.ToString();
