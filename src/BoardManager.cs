@@ -321,8 +321,7 @@ public class BoardManager : MonoBehaviour {
 		if (is_mahjong){
 			LevelSelection.center_menu_on_editor = true;
 			LevelSelection.center_menu_on_community = false;
-			int m = LevelSelection.mymahjong;
-			string filename = Application.persistentDataPath + "/mymahjong_" + m + ".json";
+			string filename = Application.persistentDataPath + "/mymahjong_" + LevelSelection.mymahjong + ".json";
 			if (!File.Exists(filename)) {	
 				GoToHome ();
 			}
@@ -339,8 +338,7 @@ public class BoardManager : MonoBehaviour {
 			// Portrait levels come from the LevelAssets list, matched by the name "level_" +
 			// game_id. Landscape levels are loaded from Resources.
 			if (portrait_mode) {
-				int count = LevelAssets.Length;
-				for (int i = 0; i < count; i++) {
+				for (int i = 0; i < LevelAssets.Length; i++) {
 					if (LevelAssets [i].name == "level_" + game_id) {
 						file_txt_asset = LevelAssets [i];
 						break;
@@ -1004,7 +1002,6 @@ public class BoardManager : MonoBehaviour {
 		
 	public void Show_Hint(){
 		game_has_been_hinted = true;
-		float seconds = Mathf.Floor (timer);
 		Analytics.instance.GA ("Board", "Hint", "Level " + level);
 
 
@@ -1076,7 +1073,6 @@ public class BoardManager : MonoBehaviour {
 		gameEnded = true;
 		updateTimer = false;
 		StartCoroutine (DisplayLost ());
-		float seconds = Mathf.Floor (timer);
 
 		if (game_of_the_day){
 			Analytics.instance.GA ("Board", "Lost", "Mahjong of the day");
@@ -1128,7 +1124,6 @@ public class BoardManager : MonoBehaviour {
 			StartCoroutine ("bumpCoinText");
 		}
 
-		float seconds = Mathf.Floor (timer);
 		Analytics.instance.GA ("Board", "Shuffle", "Level " + level);
 		game_has_been_shuffled = true;
 		schufflecontainer.SetActive (false);
@@ -1236,8 +1231,7 @@ public class BoardManager : MonoBehaviour {
 		if (file_txt_asset != null || is_mahjong || is_comMahjong) {
 			JSONNode json = JSON.Parse("{}");
 			if (is_mahjong){
-				int m = LevelSelection.mymahjong;
-				string filename = Application.persistentDataPath + "/mymahjong_" + m + ".json";
+				string filename = Application.persistentDataPath + "/mymahjong_" + LevelSelection.mymahjong + ".json";
 				json = JSONNode.LoadFromFile(filename);
 			} else if (is_comMahjong){
 				json = JSONNode.Parse(LevelSelection.json_commahjong);
@@ -1781,7 +1775,6 @@ public class BoardManager : MonoBehaviour {
 		//maybe send a message to user for congratulations to 10, 50 & 100
 		SendPersonalMsgToUser();
 
-		float seconds = Mathf.Floor (timer);
 		if (game_of_the_day){
 			Analytics.instance.GA ("Board", "Win", "Mahjong of the day");
 		} else if (is_mahjong){
@@ -2530,7 +2523,6 @@ public class BoardManager : MonoBehaviour {
 
 	public void TurnOffOnSound(){
 		string current_sprite = soundBtn.GetComponent<Image> ().sprite.name;
-		int play_sound = 0;
 		GameObject theaudiosource = GameObject.FindWithTag ("Music");
 		// The state is read from the sprite asset's name, so the sound sprites must stay named
 		// "sound" and the other one.
@@ -2547,7 +2539,6 @@ public class BoardManager : MonoBehaviour {
 			hasSound = true;
 			soundBtn.GetComponent<Image> ().sprite = SpriteSound;
 			PlayerPrefs.SetString ("sound", "yes");
-			play_sound = 1;
 			if (theaudiosource != null) {
 				theaudiosource.GetComponent<MusicManager> ().PlayNextSong ();
 			}
@@ -2557,7 +2548,6 @@ public class BoardManager : MonoBehaviour {
 
 	public void TurnOffOnAutoZoom(){
 		string current_sprite = autoZoomBtn.GetComponent<Image> ().sprite.name;
-		int play_sound = 0;
 		// The state is read from the sprite asset's name, so SpriteZoom must stay named "zoom".
 		if (current_sprite == "zoom") {
 			//tunr it off then
@@ -2569,7 +2559,6 @@ public class BoardManager : MonoBehaviour {
 			autoZoom = true;
 			autoZoomBtn.GetComponent<Image> ().sprite = SpriteZoom;
 			PlayerPrefs.SetString ("autozoom", "yes");
-			play_sound = 1;
 		}
 		Analytics.instance.GA ("Option", "Board", "Autozoom");
 	}
@@ -3145,13 +3134,11 @@ public class BoardManager : MonoBehaviour {
 			if (current_coins >= price){
 				no_purchase.gameObject.SetActive(false);
 				purchaseBtn.gameObject.SetActive(true);
-				int tmp_price = price;
-				string tmp_style = style;
 				// A new click event replaces the old one, so the buy button only ever buys the
-				// item shown last. The captured copies keep that item's style and price.
+				// item shown last, with that item's style and price.
 				purchaseBtn.onClick = new Button.ButtonClickedEvent();
 				purchaseBtn.onClick.AddListener(delegate{
-					ConfirmPurchase(tmp_style, tmp_price);
+					ConfirmPurchase(style, price);
 				});
 			} else {
 				no_purchase.gameObject.SetActive(true);

@@ -526,8 +526,7 @@ public class CameraController : MonoBehaviour
         if(Analytics.instance == null) return;
 
         if(Analytics.instance.bannerAtTop) {
-            var length = topButtons.Length;
-            for (int i = 0; i < length; i++)
+            for (int i = 0; i < topButtons.Length; i++)
                  topButtons[i].anchoredPosition -= new Vector2(0, 35);
         } else 
             hintBtn.GetComponent<RectTransform>().anchoredPosition = new Vector2(-50, 85);
