@@ -1246,12 +1246,12 @@ public class BoardManager : MonoBehaviour {
 			_Y_tiles = Mathf.Max (0, json["height"].AsInt);
 			_Floors = Mathf.Max (0, json["floors"].AsInt);
 			_Total = Mathf.Max (0, json["total"].AsInt);
-			bool added_to_switch_pair = false;
+			bool odd_total_trimmed = false;
 			if (is_mahjong || is_comMahjong){
 				//in cases that player saves an uneven number of tiles, subtract
 				if (_Total % 2 != 0){
 					_Total -= 1;
-					added_to_switch_pair = true;
+					odd_total_trimmed = true;
 				}
 			}
 
@@ -1304,7 +1304,7 @@ public class BoardManager : MonoBehaviour {
 					total_counted += 1;
 					// After an odd total was trimmed, any counted tile past _Total is not placed.
 					// Tiles skipped for being out of range do not count.
-					if (added_to_switch_pair && total_counted > _Total){
+					if (odd_total_trimmed && total_counted > _Total){
 						continue;
 					}
 					board_array_master [f, x, y] = 1;
@@ -1418,7 +1418,7 @@ public class BoardManager : MonoBehaviour {
 				}
 			}
 
-			List<int[]> tmp_aavailables = new List<int[]>();
+			List<int[]> tmp_availables = new List<int[]>();
 			//here we start popping numbers, if the array is below 2 and we still have numbers available then stop (there must be an even number of each number on the stack).
 			int failure_point = 0;
 			for (int i = 0; i <= tiles_left - 2; i += 2){
@@ -1432,7 +1432,7 @@ public class BoardManager : MonoBehaviour {
 
 				//get 2 random 
 				int availableAmount = availables.Count;
-				int tmp_count = tmp_aavailables.Count;
+				int tmp_count = tmp_availables.Count;
 				int random;
 				int random2;
 				if (availableAmount >= 2){
@@ -1474,8 +1474,8 @@ public class BoardManager : MonoBehaviour {
 						// free list drops below two. This loop runs from the back so RemoveAt(j)
 						// does not shift entries it has not reached yet.
 						for (int j = tmp_count - 1; j >= 0; j--) {
-							Check_tmp_availability (tmp_aavailables [j] [0], tmp_aavailables [j] [1], tmp_aavailables [j] [2]);						
-							tmp_aavailables.RemoveAt (j);
+							Check_tmp_availability (tmp_availables [j] [0], tmp_availables [j] [1], tmp_availables [j] [2]);						
+							tmp_availables.RemoveAt (j);
 						}
 						availableAmount = availables.Count;
 						if (availableAmount >= 2){
@@ -1535,8 +1535,8 @@ public class BoardManager : MonoBehaviour {
 					tile2[0] = f2;
 					tile2[1] = x2;
 					tile2[2] = y2;
-					tmp_aavailables.Add (tile1);
-					tmp_aavailables.Add (tile2);
+					tmp_availables.Add (tile1);
+					tmp_availables.Add (tile2);
 				} else {
 				
 					Check_tmp_availability (f, x, y);				

@@ -70,15 +70,15 @@ public class CameraController : MonoBehaviour
             {
                 if (board.board_array_master[0, i, j] == 1)
                 {
-                    Vector3 temp = board.tiles_array[0, i, j].transform.position;
-                    min_y = Mathf.Min(min_y, temp.z);
-                    max_y = Mathf.Max(max_y, temp.z);
+                    Vector3 tilePosition = board.tiles_array[0, i, j].transform.position;
+                    min_y = Mathf.Min(min_y, tilePosition.z);
+                    max_y = Mathf.Max(max_y, tilePosition.z);
 
                     max_y_int = Mathf.Max(max_y_int, j);
                     min_y_int = Mathf.Min(min_y_int, j);
 
-                    min_x = Mathf.Min(min_x, temp.x);
-                    max_x = Mathf.Max(max_x, temp.x);
+                    min_x = Mathf.Min(min_x, tilePosition.x);
+                    max_x = Mathf.Max(max_x, tilePosition.x);
 
                     max_x_int = Mathf.Max(max_x_int, i);
                     min_x_int = Mathf.Min(min_x_int, i);
