@@ -295,7 +295,7 @@ public class MenuManager : MonoBehaviour {
 		for(int f = 1; f<=15;f++) {
 			currentPos = new Vector2(currentPos.x,currentPos.y+1f);
 			rect.anchoredPosition = currentPos;
-			hand.GetComponent<Shadow>().effectDistance = new Vector2(-4f,-(float)f);
+			hand.GetComponent<Shadow>().effectDistance = new Vector2(-4f,-f);
 			rect.localRotation = Quaternion.Euler(new Vector3(0f,0f,20f+(15-f)*0.5f));
 			yield return new WaitForFixedUpdate();
 		}
@@ -408,7 +408,7 @@ public class MenuManager : MonoBehaviour {
 				countdownrunning = false;
 			}
 		} else {
-			secondsleft = (int)Mathf.CeilToInt(timeleft);
+			secondsleft = Mathf.CeilToInt(timeleft);
 			StartCoroutine("RewardedCounter");
 		}
 	}
@@ -426,8 +426,8 @@ public class MenuManager : MonoBehaviour {
 			RewardedBtn.GetComponentsInChildren<Text>(true)[1].gameObject.SetActive(false);
 			RewardedBtn.GetComponentsInChildren<Text>(true)[2].gameObject.SetActive(true);			
 			while(secondsleft > 0) {
-				int hours = Mathf.FloorToInt((float)(secondsleft/3600));
-				int min = Mathf.FloorToInt((float)((secondsleft-(hours*3600))/60));
+				int hours = Mathf.FloorToInt(secondsleft/3600);
+				int min = Mathf.FloorToInt((secondsleft-(hours*3600))/60);
 				int sec = secondsleft-(hours*3600)-(min*60);
 				string timeleft = hours.ToString()+":";
 				if(min < 10)
@@ -842,7 +842,7 @@ public class MenuManager : MonoBehaviour {
 					GameObject my_mahjong = GameObject.Instantiate(prefabMahjongCom);
 					my_mahjong.transform.SetParent(ListOfBoards.transform, false);
 					ListOfBoardGameObjects.Add(my_mahjong);
-					string thumbnail = (string)json_mahjong["data"][i]["thumbnail"];
+					string thumbnail = json_mahjong["data"][i]["thumbnail"];
 					ListOfThumbnails.Add(thumbnail);
 					int played_count = json_mahjong["data"][i]["played"].AsInt;
 					int game_id = json_mahjong["data"][i]["id"].AsInt;
@@ -1046,7 +1046,7 @@ public class MenuManager : MonoBehaviour {
 				LevelSelection.is_mymahjong = false;
 				LevelSelection.is_commahjong = true;
 				LevelSelection.game_of_the_day = false;
-				LevelSelection.json_commahjong = ((object)json_mahjong["board"]).ToString();
+				LevelSelection.json_commahjong = json_mahjong["board"].ToString();
 				LevelSelection.level = -1;
 				LevelSelection.game_id = game_id;
 				SceneManager.LoadScene("base");
@@ -1261,8 +1261,8 @@ public class MenuManager : MonoBehaviour {
 		padding_top = -10f;
 		for(int i=0;i<json_msg["data"].Count;i++){
 			GameObject item;
-			string sender = (string)json_msg["data"][i]["sender"];
-			string message = (string)json_msg["data"][i]["msg"];
+			string sender = json_msg["data"][i]["sender"];
+			string message = json_msg["data"][i]["msg"];
 			bool is_rate = false;
 			if(sender == "user") {
 				item = GameObject.Instantiate(prefabMsgUser);
@@ -1277,7 +1277,7 @@ public class MenuManager : MonoBehaviour {
 			if(is_rate){
 				item.GetComponentsInChildren<Text>()[0].text =  languages.rate;
 			} else {
-				item.GetComponentsInChildren<Text>()[0].text =  (string)json_msg["data"][i]["msg"];
+				item.GetComponentsInChildren<Text>()[0].text =  json_msg["data"][i]["msg"];
 			}
 			float imgHeight = item.GetComponentsInChildren<Text>()[0].preferredHeight;
 			float imgWidth = item.GetComponentsInChildren<Text>()[0].preferredWidth;
@@ -1313,7 +1313,7 @@ public class MenuManager : MonoBehaviour {
 		SimpleJSON.JSONNode json_msg = SimpleJSON.JSONNode.LoadFromFile(filename);
 		for(int i=0;i<json_msg["data"].Count;i++){
 			if(json_msg["data"][i]["sent"] != null && json_msg["data"][i]["sent"] == "no"){
-				StartCoroutine(SendToSelnelixServer((string)json_msg["data"][i]["msg"], true));
+				StartCoroutine(SendToSelnelixServer(json_msg["data"][i]["msg"], true));
 			}
 		}
 	}
@@ -1661,14 +1661,14 @@ public class MenuManager : MonoBehaviour {
 				level_count += 1000;
 			}
 		}
-		float level_containers_qty = Mathf.Floor((float)(level_count/level_per_container));
+		float level_containers_qty = Mathf.Floor(level_count/level_per_container);
 		level_containers_qty++;
 		float width_container = Camera.main.orthographicSize * Camera.main.aspect * 2f;
 		step_container = width_background / level_containers_qty;
 		containersArray = new GameObject[2];
 		Set_text_balance(current_coins);
 		//Go to correct level
-		float container_index = Mathf.Floor((float)((current_level-1)/level_per_container));
+		float container_index = Mathf.Floor((current_level-1)/level_per_container);
 		//Re-set background position
 		background.transform.position = new Vector3 (width_background/2f-(width_container/2f)-(container_index*step_container),0.0f, 10.0f);
 		start_at_level = (container_index*level_per_container)+1f;
@@ -1753,7 +1753,7 @@ public class MenuManager : MonoBehaviour {
 			return;
 		}
 
-		float container_index = Mathf.Floor((float)((current_level-1)/level_per_container));
+		float container_index = Mathf.Floor((current_level-1)/level_per_container);
 		start_at_level = (container_index*level_per_container)+1f;
 		int dir;
 		if(start_at_level > current_level){
@@ -1774,7 +1774,7 @@ public class MenuManager : MonoBehaviour {
 		}
 		moving = true;
 		Play_Sound("btn");
-		float container_index = Mathf.Floor((float)((current_level-1)/level_per_container));
+		float container_index = Mathf.Floor((current_level-1)/level_per_container);
 		start_at_level = (container_index*level_per_container)+1f;
 		facing_intro = true;
 		facing_level = false;
@@ -1803,7 +1803,7 @@ public class MenuManager : MonoBehaviour {
 			ArrowRight.gameObject.SetActive(true);
 			ArrowEnd.gameObject.SetActive(true);
 		}
-		int container_with_current_level = Mathf.FloorToInt((float)((current_level-1)/level_per_container));
+		int container_with_current_level = Mathf.FloorToInt((current_level-1)/level_per_container);
 		if(start_at_level == (container_with_current_level*level_per_container)+1) {
 			ArrowEnd.gameObject.SetActive(false);
 		} else if (level_count >= level_per_container+start_at_level) {
@@ -2330,7 +2330,7 @@ public class MenuManager : MonoBehaviour {
 				Destroy(new_item.gameObject);
 			}
 			
-			new_item = Instantiate(purchase,new Vector3(0, 0, 0), Quaternion.Euler(0,0,0)) as Button;
+			new_item = Instantiate(purchase,new Vector3(0, 0, 0), Quaternion.Euler(0,0,0));
 			new_item.transform.SetParent(PurchaseContainer.transform, false);
 			new_item.GetComponent<RectTransform>().anchoredPosition = new Vector2(15f,-20);
 			
@@ -2603,8 +2603,8 @@ public class MenuManager : MonoBehaviour {
 	private void Set_text_balance(int amount){
 		string amount_text;
 		if(amount >= 1000000){
-			int left_3 = Mathf.FloorToInt((float)(amount/1000000));
-			int central_3 = Mathf.FloorToInt((float)((amount - (left_3*1000000))/1000));
+			int left_3 = Mathf.FloorToInt(amount/1000000);
+			int central_3 = Mathf.FloorToInt((amount - (left_3*1000000))/1000);
 			int right_3 = amount - (left_3*1000000) - (central_3*1000);
 			string new_central_3 = central_3.ToString();
 			if(central_3 <100 && left_3>0){
@@ -2622,7 +2622,7 @@ public class MenuManager : MonoBehaviour {
 			}
 			amount_text = left_3.ToString() + "," + new_central_3 + "," + new_right_3;
 		} else if(amount >= 1000) {
-			int left_3 = Mathf.FloorToInt((float)(amount/1000));
+			int left_3 = Mathf.FloorToInt(amount/1000);
 			int right_3 = amount - (left_3*1000);
 			string new_right_3 = right_3.ToString();
 			if(right_3 <100 && left_3>0){
@@ -2913,14 +2913,14 @@ public class MenuManager : MonoBehaviour {
 		if(json_parse["friends"]["data"] != null && json_parse["friends"]["data"].Count>0){
 			for(int i=0;i<json_parse["friends"]["data"].Count;i++){
 				if(json_parse["friends"]["data"][i]["name"] != null){
-					string name = (string)json_parse["friends"]["data"][i]["name"];
+					string name = json_parse["friends"]["data"][i]["name"];
 					GameObject newfriend = GameObject.Instantiate(prefabFBFriend);
 					newfriend.transform.SetParent(FBFriendsList.transform, false);
 					newfriend.GetComponentsInChildren<Text>(true)[0].text = name;
 					newfriend.GetComponent<RectTransform>().anchoredPosition = new Vector2(0f,padding_new_friend);
 					//PICTURE
 					if(json_parse["friends"]["data"][i]["picture"]["data"]["url"] != null){
-						string url = (string)json_parse["friends"]["data"][i]["picture"]["data"]["url"];
+						string url = json_parse["friends"]["data"][i]["picture"]["data"]["url"];
 						StartCoroutine (LoadFBFriendPicToList(newfriend,url));
 					}
 					padding_new_friend -= 80f;
