@@ -397,8 +397,7 @@ public class MenuManager : MonoBehaviour {
 		if(timeleft <= 0f){
 			if(add20seconds && Time.realtimeSinceStartup < 30f) {
 				//Extra 20 seconds for low end devices
-				int extraseconds = UnityEngine.Random.Range(15,30);
-				secondsleft = extraseconds;
+				secondsleft = UnityEngine.Random.Range(15,30);
 				StartCoroutine("RewardedCounter");
 			} else {
 				rewardedAvailable = true;
@@ -763,8 +762,7 @@ public class MenuManager : MonoBehaviour {
 			url = "https://www.iguazugames.example/mahjong/getcommunityboards.php?cat=latest";
 		} else if (category == "friends") {
 			if(Facebook.Unity.FB.IsInitialized && Facebook.Unity.FB.IsLoggedIn){
-				AccessToken aToken = AccessToken.CurrentAccessToken;
-				string user_id = aToken.UserId;
+				string user_id = AccessToken.CurrentAccessToken.UserId;
 				GetFBFriends();
 				int iter = 0;
 				while(waiting_for_friends_ids && iter <= 40){
@@ -1299,10 +1297,8 @@ public class MenuManager : MonoBehaviour {
 	}
 	
 	public void RateTheApp(){
-		string RateURL = string.Empty;
 		PlayerPrefs.SetString("hasrated","yes");
-		RateURL = "https://play.google.com/store/apps/details?id=com.SelnelixGames.Mahjong";
-		Application.OpenURL(RateURL);
+		Application.OpenURL("https://play.google.com/store/apps/details?id=com.SelnelixGames.Mahjong");
 	}
 	
 	private void SendRemainingMsg(){
@@ -2037,7 +2033,6 @@ public class MenuManager : MonoBehaviour {
 	public void TurnOffOnSound () {
 		Play_Sound("btn");
 		string filename_sprite = soundBtn.GetComponent<Image>().sprite.name;
-		int sound_on_off = 0;
 		GameObject music_w_tag = GameObject.FindWithTag("Music");
 		if(filename_sprite == "sound") {
 			hasSound = false;
@@ -2050,7 +2045,6 @@ public class MenuManager : MonoBehaviour {
 			hasSound = true;
 			soundBtn.GetComponent<Image>().sprite = SpriteSound;
 			PlayerPrefs.SetString("sound","yes");
-			sound_on_off = 1;
 			if(music_w_tag != null){
 				music_w_tag.GetComponent<MusicManager>().PlayNextSong();
 			}
@@ -2061,14 +2055,12 @@ public class MenuManager : MonoBehaviour {
 	public void TurnOffOnAutoZoom () {
 		Play_Sound("btn");
 		string filename_sprite = autoZoomBtn.GetComponent<Image>().sprite.name;
-		int zoom_on_off = 0;
 		if(filename_sprite == "zoom") {
 			autoZoomBtn.GetComponent<Image>().sprite = SpriteNoZoom;
 			PlayerPrefs.SetString("autozoom","no");
 		} else {
 			autoZoomBtn.GetComponent<Image>().sprite = SpriteZoom;
 			PlayerPrefs.SetString("autozoom","yes");
-			zoom_on_off = 1;
 		}
 		Analytics.instance.GA("Option", "Menu", "Autozoom");
 	}
@@ -2338,10 +2330,8 @@ public class MenuManager : MonoBehaviour {
 			if(current_coins>=price){
 				no_purchase.gameObject.SetActive(false);
 				purchaseBtn.gameObject.SetActive(true);
-				int tmp_price = price;
-				string tmp_style = style;
 				purchaseBtn.onClick =  new Button.ButtonClickedEvent();
-				purchaseBtn.onClick.AddListener(() => ConfirmPurchase(tmp_style,tmp_price));
+				purchaseBtn.onClick.AddListener(() => ConfirmPurchase(style,price));
 			} else {
 				no_purchase.gameObject.SetActive(true);
 				purchaseBtn.gameObject.SetActive(false);
@@ -2939,8 +2929,7 @@ public class MenuManager : MonoBehaviour {
 			var wwwprofilepic = new WWW(url);
 			yield return wwwprofilepic;
 			if(string.IsNullOrEmpty(wwwprofilepic.error) && newfriend != null){
-				Texture2D tex = wwwprofilepic.texture;
-				Sprite spr = Sprite.Create(tex, new Rect(0, 0, 50, 50), new Vector2(0.5f, 0.5f));
+				Sprite spr = Sprite.Create(wwwprofilepic.texture, new Rect(0, 0, 50, 50), new Vector2(0.5f, 0.5f));
 				newfriend.GetComponentsInChildren<Image>(true)[1].sprite = spr;
 			}
 		}
