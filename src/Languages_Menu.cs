@@ -2939,9 +2939,9 @@ public class Languages_Menu : MonoBehaviour
     {
         // Both ArabicFixer options are passed as true. ReturnRTLString uses the same flags, so
         // labels and strings are shaped the same way.
-        bool w = true;
-        bool ar = true;
-        target.text = ArabicFixer.Fix(target.text, w, ar);
+        bool tashkeel = true;
+        bool hinduNumbers = true;
+        target.text = ArabicFixer.Fix(target.text, tashkeel, hinduNumbers);
     }
 
     /// <summary>
@@ -2949,9 +2949,9 @@ public class Languages_Menu : MonoBehaviour
     /// </summary>
     private string ReturnRTLString(string text)
     {
-        bool w = true;
-        bool ar = true;
-        return ArabicFixer.Fix(text, w, ar);
+        bool tashkeel = true;
+        bool hinduNumbers = true;
+        return ArabicFixer.Fix(text, tashkeel, hinduNumbers);
     }
 
     /// <summary>
@@ -3157,12 +3157,12 @@ public class Languages_Menu : MonoBehaviour
     }
 
     /// <summary>
-    /// Expects l to be one of the language names compared in Set_buttons. An unknown value shows
-    /// whatever texts are currently on screen and is still saved.
+    /// Expects new_language to be one of the language names compared in Set_buttons. An unknown
+    /// value shows whatever texts are currently on screen and is still saved.
     /// </summary>
-    public void ChooseLanguage(string l)
+    public void ChooseLanguage(string new_language)
     {
-        language = l;
+        language = new_language;
         // true makes the English branch run as well, so choosing English restores the English
         // texts after another language was shown.
         Set_buttons(true);

@@ -975,8 +975,8 @@ public class MenuManager : MonoBehaviour {
 			json_player = SimpleJSON.JSONNode.LoadFromFile(filename);
 		}
 		System.DateTime epochStart = new System.DateTime(1970, 1, 1, 8, 0, 0, System.DateTimeKind.Utc);
-		string timetamp = (System.DateTime.UtcNow - epochStart).TotalSeconds.ToString();
-		json_player["in_app"][timetamp]["premium"] = "yes";
+		string timestamp = (System.DateTime.UtcNow - epochStart).TotalSeconds.ToString();
+		json_player["in_app"][timestamp]["premium"] = "yes";
 		json_player.SaveToFile(filename);
 		if(restoring){
 			RestoreComplete.SetActive(true);
@@ -2032,9 +2032,9 @@ public class MenuManager : MonoBehaviour {
 	
 	public void TurnOffOnSound () {
 		Play_Sound("btn");
-		string filename_sprite = soundBtn.GetComponent<Image>().sprite.name;
+		string current_sprite = soundBtn.GetComponent<Image>().sprite.name;
 		GameObject music_w_tag = GameObject.FindWithTag("Music");
-		if(filename_sprite == "sound") {
+		if(current_sprite == "sound") {
 			hasSound = false;
 			soundBtn.GetComponent<Image>().sprite = SpriteNoSound;
 			PlayerPrefs.SetString("sound","no");
@@ -2054,8 +2054,8 @@ public class MenuManager : MonoBehaviour {
 	
 	public void TurnOffOnAutoZoom () {
 		Play_Sound("btn");
-		string filename_sprite = autoZoomBtn.GetComponent<Image>().sprite.name;
-		if(filename_sprite == "zoom") {
+		string current_sprite = autoZoomBtn.GetComponent<Image>().sprite.name;
+		if(current_sprite == "zoom") {
 			autoZoomBtn.GetComponent<Image>().sprite = SpriteNoZoom;
 			PlayerPrefs.SetString("autozoom","no");
 		} else {
@@ -2262,15 +2262,15 @@ public class MenuManager : MonoBehaviour {
 				DisplayBuyMenu(bgWhite,35000,"white");
 			}
 		}
-		string filename_style_item = "tile";
+		string analytics_type = "tile";
 		if(style == "red" || style == "green" || style == "wood" || style == "blue" || style == "white"){
-			filename_style_item = "background";
+			analytics_type = "background";
 		}
-		Vector2 tempvector = CustomizeContainer.GetComponent<RectTransform>().localPosition;
-		CustomizeContainer.GetComponent<RectTransform>().localPosition = tempvector + new Vector2(0f,1f);
-		CustomizeContainer.GetComponent<RectTransform>().localPosition = tempvector;
+		Vector2 pos_container = CustomizeContainer.GetComponent<RectTransform>().localPosition;
+		CustomizeContainer.GetComponent<RectTransform>().localPosition = pos_container + new Vector2(0f,1f);
+		CustomizeContainer.GetComponent<RectTransform>().localPosition = pos_container;
 
-		Analytics.instance.GA("Switch feature", filename_style_item, style);	
+		Analytics.instance.GA("Switch feature", analytics_type, style);	
 	}
 	
 	public void ShareOnFacebookBtn () {
@@ -2395,19 +2395,19 @@ public class MenuManager : MonoBehaviour {
 			}
 			SimpleJSON.JSONNode json_player = SimpleJSON.JSONNode.LoadFromFile(filename);
 			System.DateTime epochStart = new System.DateTime(1970, 1, 1, 8, 0, 0, System.DateTimeKind.Utc);
-			string timetamp = (System.DateTime.UtcNow - epochStart).TotalSeconds.ToString();
+			string timestamp = (System.DateTime.UtcNow - epochStart).TotalSeconds.ToString();
 			if(amount>0){
 				int pre_buy = current_coins;
 				current_coins += amount;
 				StartCoroutine (IncreaseCoins(pre_buy,amount));
 				PlayerPrefs.SetInt("coins",current_coins);
 				json_player["coins"] = current_coins.ToString();
-				json_player["in_app"][timetamp]["buycoins"][amount.ToString()] = current_coins.ToString();
+				json_player["in_app"][timestamp]["buycoins"][amount.ToString()] = current_coins.ToString();
 			} else {
 				noadsBtn.gameObject.SetActive(false);
 				noadsBtn2.SetActive(false);
 				PlayerPrefs.SetString("noads","yes");
-				json_player["in_app"][timetamp]["noads"] = "yes";	
+				json_player["in_app"][timestamp]["noads"] = "yes";	
 				if(AdManager.instance != null){
 					AdManager.instance.BoughtNoAds();
 				}
@@ -2632,8 +2632,8 @@ public class MenuManager : MonoBehaviour {
 		balance.text = amount_text;
 		float imgWidth = balance.preferredWidth;
 		float boxwidth = 250f;
-		float xposx = (boxwidth-imgWidth)/2f;
-		balance.GetComponent<RectTransform>().anchoredPosition = new Vector2(-xposx,-10f);
+		float newSpace = (boxwidth-imgWidth)/2f;
+		balance.GetComponent<RectTransform>().anchoredPosition = new Vector2(-newSpace,-10f);
 	}
 
 	public void ConfirmPurchase(string style,int price){		
@@ -2644,7 +2644,7 @@ public class MenuManager : MonoBehaviour {
 		current_coins -= price;
 		Set_text_balance(current_coins);
 		string item_type = "tile";
-		string tex_filename = "tilestyles";
+		string file_keyword = "tilestyles";
 		if(style == "gold") {
 			tileGoldAvailable = true;
 			DeactivateTileCheck(style);
@@ -2705,7 +2705,7 @@ public class MenuManager : MonoBehaviour {
 			bgRed.GetComponentsInChildren<Text>()[0].gameObject.SetActive(false);
 			bgRed.GetComponentsInChildren<Image>(true)[1].sprite = check;
 			item_type = "background";
-			tex_filename = "bgstyles";
+			file_keyword = "bgstyles";
 		}
 		if(style == "wood") {
 			WoodBGAvailable = true;
@@ -2713,7 +2713,7 @@ public class MenuManager : MonoBehaviour {
 			bgWood.GetComponentsInChildren<Text>()[0].gameObject.SetActive(false);
 			bgWood.GetComponentsInChildren<Image>(true)[1].sprite = check;
 			item_type = "background";
-			tex_filename = "bgstyles";
+			file_keyword = "bgstyles";
 		}
 		if(style == "blue") {
 			BlueBGAvailable = true;
@@ -2721,7 +2721,7 @@ public class MenuManager : MonoBehaviour {
 			bgBlue.GetComponentsInChildren<Text>()[0].gameObject.SetActive(false);
 			bgBlue.GetComponentsInChildren<Image>(true)[1].sprite = check;
 			item_type = "background";
-			tex_filename = "bgstyles";
+			file_keyword = "bgstyles";
 		}
 		if(style == "white") {
 			WhiteBGAvailable = true;
@@ -2729,7 +2729,7 @@ public class MenuManager : MonoBehaviour {
 			bgWhite.GetComponentsInChildren<Text>()[0].gameObject.SetActive(false);
 			bgWhite.GetComponentsInChildren<Image>(true)[1].sprite = check;
 			item_type = "background";
-			tex_filename = "bgstyles";
+			file_keyword = "bgstyles";
 		}
 		PlayerPrefs.SetString(item_type,style);
 		//Save properly on JSON
@@ -2738,7 +2738,7 @@ public class MenuManager : MonoBehaviour {
 			return;
 		}
 		SimpleJSON.JSONNode json_player = SimpleJSON.JSONNode.LoadFromFile(filename);
-		json_player[tex_filename][style] = "ok";
+		json_player[file_keyword][style] = "ok";
 		PlayerPrefs.SetInt("coins",current_coins);
 		json_player["coins"] = current_coins.ToString();
 		json_player.SaveToFile(filename);
