@@ -251,9 +251,8 @@ public class MenuPanelTests : GameTest {
 		using var again = new GameServer();
 		WWW.redirect = again.Address;
 		Player.Start();
-		Run(2);
+		WaitFor(() => Messages["data"][1]["sent"].Value == "yes");
 		Assert.Contains(again.messages, m => m.EndsWith(": hello"));
-		Assert.Equal("yes", Messages["data"][1]["sent"].Value);
 	}
 
 	[Fact]
