@@ -2523,7 +2523,7 @@ public class BoardManager : MonoBehaviour {
 
 	public void TurnOffOnSound(){
 		string current_sprite = soundBtn.GetComponent<Image> ().sprite.name;
-		GameObject theaudiosource = GameObject.FindWithTag ("Music");
+		GameObject music_w_tag = GameObject.FindWithTag ("Music");
 		// The state is read from the sprite asset's name, so the sound sprites must stay named
 		// "sound" and the other one.
 		if (current_sprite == "sound") {
@@ -2531,16 +2531,16 @@ public class BoardManager : MonoBehaviour {
 			hasSound = false;
 			soundBtn.GetComponent<Image> ().sprite = SpriteNoSound;
 			PlayerPrefs.SetString ("sound", "no");
-			if (theaudiosource != null) {
-				theaudiosource.GetComponent<AudioSource> ().Pause ();
+			if (music_w_tag != null) {
+				music_w_tag.GetComponent<AudioSource> ().Pause ();
 			}
 		} else {
 			//turn it on then
 			hasSound = true;
 			soundBtn.GetComponent<Image> ().sprite = SpriteSound;
 			PlayerPrefs.SetString ("sound", "yes");
-			if (theaudiosource != null) {
-				theaudiosource.GetComponent<MusicManager> ().PlayNextSong ();
+			if (music_w_tag != null) {
+				music_w_tag.GetComponent<MusicManager> ().PlayNextSong ();
 			}
 		}
 		Analytics.instance.GA ("Option", "Board", "Sound");
